@@ -1,0 +1,41 @@
+using System;
+
+namespace DataLayer
+{
+    public partial class Ret_Temp_data
+    {
+        /// <summary>
+        /// Every date and flag is nullable, so code reading this row must check HasValue before
+        /// using these fields.
+        /// </summary>
+        public Nullable<long> User_Id { get; set; }
+        public string bp_id { get; set; }
+        public string bp_owner_name { get; set; }
+        public string bp_name { get; set; }
+        public string bp_name_type { get; set; }
+        public string bp_loyalty_id { get; set; }
+        public string bp_loyalty_card_type { get; set; }
+        public string bp_Revenue_Classification { get; set; }
+        public string bp_add1 { get; set; }
+        public string bp_add2 { get; set; }
+        public string bp_state { get; set; }
+        public string bp_rmn { get; set; }
+        public string bp_phone2 { get; set; }
+        public string bp_cat { get; set; }
+        public string bp_pareto_flag { get; set; }
+        public Nullable<System.DateTime> bp_enroll_dt { get; set; }
+        public Nullable<System.DateTime> bp_lasttrans_dt { get; set; }
+        public Nullable<System.DateTime> bp_qual_dt { get; set; }
+        public Nullable<System.DateTime> bp_lastredeem_dt { get; set; }
+        public string bp_lati { get; set; }
+        public string bp_long { get; set; }
+        /// <summary>
+        /// bp_status is a nullable bool here, while the distributor list results declare it as a
+        /// non-null bool.
+        /// </summary>
+        public Nullable<bool> bp_status { get; set; }
+        public Nullable<System.DateTime> bp_data_entry_till { get; set; }
+        public Nullable<System.DateTime> bp_data_verified_till { get; set; }
+        public string bp_data_tobeverified_by { get; set; }
+    }
+}

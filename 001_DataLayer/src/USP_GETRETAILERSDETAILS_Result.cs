@@ -1,0 +1,202 @@
+namespace DataLayer
+{
+    using System;
+    using System.Data.Common;
+    using System.Data.Entity;
+    using System.Data.Entity.Core.EntityClient;
+    using System.Data.Entity.Infrastructure;
+    using System.Data.Objects;
+    using System.Data.Objects.DataClasses;
+    #pragma warning disable 1591
+    #pragma warning restore 1591
+
+
+    /// <summary>
+    /// No Metadata Documentation available.
+    /// </summary>
+    public partial class USP_GETRETAILERSDETAILS_Result
+    {
+
+        #region Primitive Properties
+
+        /// <summary>
+        /// User_Id is nullable here while Emp_ID is a plain int, so a null employee column in the
+        /// result would fail to materialize but a null user would not.
+        /// </summary>
+        public global::System.Nullable<long> User_Id
+        {
+            get;
+            set;
+        }
+
+        public int Emp_ID
+        {
+            get;
+            set;
+        }
+
+        public string bp_id
+        {
+            get;
+            set;
+        }
+
+        public string bp_owner_name
+        {
+            get;
+            set;
+        }
+
+        public string bp_name
+        {
+            get;
+            set;
+        }
+
+        public string bp_name_type
+        {
+            get;
+            set;
+        }
+
+        public string bp_loyalty_id
+        {
+            get;
+            set;
+        }
+
+        public string bp_loyalty_card_type
+        {
+            get;
+            set;
+        }
+
+        public string bp_Revenue_Classification
+        {
+            get;
+            set;
+        }
+
+        public string bp_add1
+        {
+            get;
+            set;
+        }
+
+        public string bp_add2
+        {
+            get;
+            set;
+        }
+
+        public string bp_state
+        {
+            get;
+            set;
+        }
+
+        public string bp_rmn
+        {
+            get;
+            set;
+        }
+
+        public string bp_phone2
+        {
+            get;
+            set;
+        }
+
+        public string bp_cat
+        {
+            get;
+            set;
+        }
+
+        public string bp_pareto_flag
+        {
+            get;
+            set;
+        }
+
+        /// <summary>
+        /// These four dates are nullable; a retailer who never enrolled, traded, qualified or
+        /// redeemed comes back with null rather than a default date.
+        /// </summary>
+        public global::System.Nullable<global::System.DateTime> bp_enroll_dt
+        {
+            get;
+            set;
+        }
+
+        public global::System.Nullable<global::System.DateTime> bp_lasttrans_dt
+        {
+            get;
+            set;
+        }
+
+        public global::System.Nullable<global::System.DateTime> bp_qual_dt
+        {
+            get;
+            set;
+        }
+
+        public global::System.Nullable<global::System.DateTime> bp_lastredeem_dt
+        {
+            get;
+            set;
+        }
+
+        /// <summary>
+        /// Latitude and longitude are held as strings, so parse them before any distance or map
+        /// arithmetic and expect empty or malformed values.
+        /// </summary>
+        public string bp_lati
+        {
+            get;
+            set;
+        }
+
+        public string bp_long
+        {
+            get;
+            set;
+        }
+
+        /// <summary>
+        /// Nullable flag: treat null as distinct from false when filtering active retailers.
+        /// </summary>
+        public global::System.Nullable<bool> bp_status
+        {
+            get;
+            set;
+        }
+
+        /// <summary>
+        /// Entry and verification cut-off dates may be null when no data has been entered or
+        /// verified yet.
+        /// </summary>
+        public global::System.Nullable<global::System.DateTime> bp_data_entry_till
+        {
+            get;
+            set;
+        }
+
+        public global::System.Nullable<global::System.DateTime> bp_data_verified_till
+        {
+            get;
+            set;
+        }
+
+        public string bp_data_tobeverified_by
+        {
+            get;
+            set;
+        }
+
+
+        #endregion
+
+    }
+
+}

@@ -1,0 +1,29 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+namespace RalteVio.Entities.ServiceEntities
+{
+    [DataContact]
+    public class NotificationDetails
+    {
+        public List<NotificationEntity> NotificationList { get; set; }
+    }
+    /// <summary>
+    /// One notification. The timestamp is a string.
+    /// </summary>
+    [DataContact]
+    public class NotificationEntity
+    {
+        [DataMember]
+        public string Type { get; set; }
+
+        [DataMember]
+        public string Title { get; set; }
+
+        [DataMember]
+        public string Message { get; set; }
+
+        [DataMember]
+        public string NotificationDateTime { get; set; }
+    }
+}

@@ -1,0 +1,39 @@
+using System.ServiceModel;
+using System.ServiceModel.Activation;
+using DataLayer.Models;
+using RalteVio.Entities.ServiceEntities;
+using System.ServiceModel.Web;
+using TelteRex.Utilities;
+
+namespace TelteRex
+{
+    public class ProfileApproval : IProfileApproval
+    {
+        public ClientResponse<ProfileApprovalEntity> GetProfileApprovalList(int User_Id)
+        {
+            var authuser = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
+            ClientResponse < ProfileApprovalEntity > ll = new ClientResponse < ProfileApprovalEntity >();
+            if (authuser != null && authuser.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
+            {
+                 ll = new ProfileApprovalModel().GetProfileApprovalList(User_Id);
+            }
+            else { ll.ResponseMessage = authuser.ResponseMessage; }
+
+            return ll;
+
+        }
+
+        public ClientResponse<string> ProfileApprovalAction(ProfieApprovalDetailEntity _AE)
+        {
+            var authuser = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
+            ClientResponse<string> ll = new ClientResponse<string>();
+            if (authuser != null && authuser.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
+            {
+                ll = new ProfileApprovalModel().ProfileApprovalAction(_AE);
+            }
+            else { ll.ResponseMessage = authuser.ResponseMessage; }
+
+            return ll;
+        }
+    }
+}
