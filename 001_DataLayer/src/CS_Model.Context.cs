@@ -3,7 +3,7 @@ namespace DataLayer
     using System;
     using System.Data.Entity;
     using System.Data.Entity.Infrastructure;
-    using System.Data.Objects;
+    using System.Data.Entity.Core.Objects;
 
     public partial class RC_MobileEntities : DbContext
     {
@@ -18,22 +18,22 @@ namespace DataLayer
             // inferred. The typeof overload declares the type and leaves the value null, so the
             // database sees NULL and not a missing parameter.
             var diagramnameParameter = diagramname != null ?
-                new System.Data.Objects.ObjectParameter("diagramname", diagramname) :
-                new System.Data.Objects.ObjectParameter("diagramname", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("diagramname", diagramname) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("diagramname", typeof(string));
     
             var owner_idParameter = owner_id.HasValue ?
-                new System.Data.Objects.ObjectParameter("owner_id", owner_id) :
-                new System.Data.Objects.ObjectParameter("owner_id", typeof(int));
+                new System.Data.Entity.Core.Objects.ObjectParameter("owner_id", owner_id) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("owner_id", typeof(int));
     
             var versionParameter = version.HasValue ?
-                new System.Data.Objects.ObjectParameter("version", version) :
-                new System.Data.Objects.ObjectParameter("version", typeof(int));
+                new System.Data.Entity.Core.Objects.ObjectParameter("version", version) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("version", typeof(int));
     
             // The definition bytes are passed as given. A null array becomes a typed null
             // varbinary parameter, which is not the same as an empty array.
             var definitionParameter = definition != null ?
-                new System.Data.Objects.ObjectParameter("definition", definition) :
-                new System.Data.Objects.ObjectParameter("definition", typeof(byte[]));
+                new System.Data.Entity.Core.Objects.ObjectParameter("definition", definition) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("definition", typeof(byte[]));
     
             // The untyped ExecuteFunction returns the count of affected rows as reported by the
             // server. Any result set the procedure produces is not read here.
@@ -47,12 +47,12 @@ namespace DataLayer
         public virtual int sp_dropdiagram(string diagramname, Nullable<int> owner_id)
         {
             var diagramnameParameter = diagramname != null ?
-                new System.Data.Objects.ObjectParameter("diagramname", diagramname) :
-                new System.Data.Objects.ObjectParameter("diagramname", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("diagramname", diagramname) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("diagramname", typeof(string));
     
             var owner_idParameter = owner_id.HasValue ?
-                new System.Data.Objects.ObjectParameter("owner_id", owner_id) :
-                new System.Data.Objects.ObjectParameter("owner_id", typeof(int));
+                new System.Data.Entity.Core.Objects.ObjectParameter("owner_id", owner_id) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("owner_id", typeof(int));
     
             return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction("sp_dropdiagram", diagramnameParameter, owner_idParameter);
         }
@@ -64,12 +64,12 @@ namespace DataLayer
         public virtual ObjectResult<sp_helpdiagramdefinition_Result> sp_helpdiagramdefinition(string diagramname, Nullable<int> owner_id)
         {
             var diagramnameParameter = diagramname != null ?
-                new System.Data.Objects.ObjectParameter("diagramname", diagramname) :
-                new System.Data.Objects.ObjectParameter("diagramname", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("diagramname", diagramname) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("diagramname", typeof(string));
     
             var owner_idParameter = owner_id.HasValue ?
-                new System.Data.Objects.ObjectParameter("owner_id", owner_id) :
-                new System.Data.Objects.ObjectParameter("owner_id", typeof(int));
+                new System.Data.Entity.Core.Objects.ObjectParameter("owner_id", owner_id) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("owner_id", typeof(int));
     
             return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<sp_helpdiagramdefinition_Result>("sp_helpdiagramdefinition", diagramnameParameter, owner_idParameter);
         }
@@ -81,12 +81,12 @@ namespace DataLayer
         public virtual ObjectResult<sp_helpdiagrams_Result> sp_helpdiagrams(string diagramname, Nullable<int> owner_id)
         {
             var diagramnameParameter = diagramname != null ?
-                new System.Data.Objects.ObjectParameter("diagramname", diagramname) :
-                new System.Data.Objects.ObjectParameter("diagramname", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("diagramname", diagramname) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("diagramname", typeof(string));
     
             var owner_idParameter = owner_id.HasValue ?
-                new System.Data.Objects.ObjectParameter("owner_id", owner_id) :
-                new System.Data.Objects.ObjectParameter("owner_id", typeof(int));
+                new System.Data.Entity.Core.Objects.ObjectParameter("owner_id", owner_id) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("owner_id", typeof(int));
     
             return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<sp_helpdiagrams_Result>("sp_helpdiagrams", diagramnameParameter, owner_idParameter);
         }
@@ -98,16 +98,16 @@ namespace DataLayer
         public virtual int sp_renamediagram(string diagramname, Nullable<int> owner_id, string new_diagramname)
         {
             var diagramnameParameter = diagramname != null ?
-                new System.Data.Objects.ObjectParameter("diagramname", diagramname) :
-                new System.Data.Objects.ObjectParameter("diagramname", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("diagramname", diagramname) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("diagramname", typeof(string));
     
             var owner_idParameter = owner_id.HasValue ?
-                new System.Data.Objects.ObjectParameter("owner_id", owner_id) :
-                new System.Data.Objects.ObjectParameter("owner_id", typeof(int));
+                new System.Data.Entity.Core.Objects.ObjectParameter("owner_id", owner_id) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("owner_id", typeof(int));
     
             var new_diagramnameParameter = new_diagramname != null ?
-                new System.Data.Objects.ObjectParameter("new_diagramname", new_diagramname) :
-                new System.Data.Objects.ObjectParameter("new_diagramname", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("new_diagramname", new_diagramname) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("new_diagramname", typeof(string));
     
             return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction("sp_renamediagram", diagramnameParameter, owner_idParameter, new_diagramnameParameter);
         }
@@ -137,8 +137,8 @@ namespace DataLayer
         public virtual ObjectResult<USP_GetRetailerDocuments_Result> USP_GetRetailerDocuments(string retailerID)
         {
             var retailerIDParameter = retailerID != null ?
-                new System.Data.Objects.ObjectParameter("RetailerID", retailerID) :
-                new System.Data.Objects.ObjectParameter("RetailerID", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("RetailerID", retailerID) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("RetailerID", typeof(string));
     
             return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<USP_GetRetailerDocuments_Result>("USP_GetRetailerDocuments", retailerIDParameter);
         }
@@ -153,141 +153,141 @@ namespace DataLayer
         public virtual int USP_EditRetailerInformation(string retailer_id, string firm_Name, string first_Name, string last_Name, string primary_Mobile, string telephone, string email, Nullable<System.DateTime> retailer_DoB, string ret_Gender, string shop_Address1, string shop_Address2, string state, string district, string pINCode, string preferred_Distributor, string preferred_Distributor2, string territoryCode, string pesticide_Number, string pAN_Number, Nullable<decimal> annual_Turnover, string counter_Type, Nullable<bool> terms_Auth, string marital_Status, string wed_aniversary, string modifiedby, Nullable<System.DateTime> pesticideValidityDate, string aadharNumber, string existingPioneerSeedsRetailer, string pioneerParivarMember, string blockMandal, string villageArea, string pioneerParivarRetailerID, ObjectParameter retunID)
         {
             var retailer_idParameter = retailer_id != null ?
-                new System.Data.Objects.ObjectParameter("Retailer_id", retailer_id) :
-                new System.Data.Objects.ObjectParameter("Retailer_id", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("Retailer_id", retailer_id) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("Retailer_id", typeof(string));
     
             var firm_NameParameter = firm_Name != null ?
-                new System.Data.Objects.ObjectParameter("Firm_Name", firm_Name) :
-                new System.Data.Objects.ObjectParameter("Firm_Name", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("Firm_Name", firm_Name) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("Firm_Name", typeof(string));
     
             var first_NameParameter = first_Name != null ?
-                new System.Data.Objects.ObjectParameter("First_Name", first_Name) :
-                new System.Data.Objects.ObjectParameter("First_Name", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("First_Name", first_Name) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("First_Name", typeof(string));
     
             var last_NameParameter = last_Name != null ?
-                new System.Data.Objects.ObjectParameter("Last_Name", last_Name) :
-                new System.Data.Objects.ObjectParameter("Last_Name", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("Last_Name", last_Name) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("Last_Name", typeof(string));
     
             var primary_MobileParameter = primary_Mobile != null ?
-                new System.Data.Objects.ObjectParameter("Primary_Mobile", primary_Mobile) :
-                new System.Data.Objects.ObjectParameter("Primary_Mobile", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("Primary_Mobile", primary_Mobile) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("Primary_Mobile", typeof(string));
     
             var telephoneParameter = telephone != null ?
-                new System.Data.Objects.ObjectParameter("Telephone", telephone) :
-                new System.Data.Objects.ObjectParameter("Telephone", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("Telephone", telephone) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("Telephone", typeof(string));
     
             var emailParameter = email != null ?
-                new System.Data.Objects.ObjectParameter("Email", email) :
-                new System.Data.Objects.ObjectParameter("Email", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("Email", email) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("Email", typeof(string));
     
             // A nullable date is sent as a typed DateTime NULL when absent. Without the typeof
             // overload, the parameter type would be unknown.
             var retailer_DoBParameter = retailer_DoB.HasValue ?
-                new System.Data.Objects.ObjectParameter("Retailer_DoB", retailer_DoB) :
-                new System.Data.Objects.ObjectParameter("Retailer_DoB", typeof(System.DateTime));
+                new System.Data.Entity.Core.Objects.ObjectParameter("Retailer_DoB", retailer_DoB) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("Retailer_DoB", typeof(System.DateTime));
     
             var ret_GenderParameter = ret_Gender != null ?
-                new System.Data.Objects.ObjectParameter("Ret_Gender", ret_Gender) :
-                new System.Data.Objects.ObjectParameter("Ret_Gender", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("Ret_Gender", ret_Gender) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("Ret_Gender", typeof(string));
     
             var shop_Address1Parameter = shop_Address1 != null ?
-                new System.Data.Objects.ObjectParameter("Shop_Address1", shop_Address1) :
-                new System.Data.Objects.ObjectParameter("Shop_Address1", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("Shop_Address1", shop_Address1) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("Shop_Address1", typeof(string));
     
             var shop_Address2Parameter = shop_Address2 != null ?
-                new System.Data.Objects.ObjectParameter("Shop_Address2", shop_Address2) :
-                new System.Data.Objects.ObjectParameter("Shop_Address2", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("Shop_Address2", shop_Address2) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("Shop_Address2", typeof(string));
     
             var stateParameter = state != null ?
-                new System.Data.Objects.ObjectParameter("State", state) :
-                new System.Data.Objects.ObjectParameter("State", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("State", state) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("State", typeof(string));
     
             var districtParameter = district != null ?
-                new System.Data.Objects.ObjectParameter("District", district) :
-                new System.Data.Objects.ObjectParameter("District", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("District", district) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("District", typeof(string));
     
             var pINCodeParameter = pINCode != null ?
-                new System.Data.Objects.ObjectParameter("PINCode", pINCode) :
-                new System.Data.Objects.ObjectParameter("PINCode", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("PINCode", pINCode) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("PINCode", typeof(string));
     
             var preferred_DistributorParameter = preferred_Distributor != null ?
-                new System.Data.Objects.ObjectParameter("Preferred_Distributor", preferred_Distributor) :
-                new System.Data.Objects.ObjectParameter("Preferred_Distributor", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("Preferred_Distributor", preferred_Distributor) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("Preferred_Distributor", typeof(string));
     
             var preferred_Distributor2Parameter = preferred_Distributor2 != null ?
-                new System.Data.Objects.ObjectParameter("Preferred_Distributor2", preferred_Distributor2) :
-                new System.Data.Objects.ObjectParameter("Preferred_Distributor2", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("Preferred_Distributor2", preferred_Distributor2) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("Preferred_Distributor2", typeof(string));
     
             var territoryCodeParameter = territoryCode != null ?
-                new System.Data.Objects.ObjectParameter("TerritoryCode", territoryCode) :
-                new System.Data.Objects.ObjectParameter("TerritoryCode", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("TerritoryCode", territoryCode) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("TerritoryCode", typeof(string));
     
             var pesticide_NumberParameter = pesticide_Number != null ?
-                new System.Data.Objects.ObjectParameter("Pesticide_Number", pesticide_Number) :
-                new System.Data.Objects.ObjectParameter("Pesticide_Number", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("Pesticide_Number", pesticide_Number) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("Pesticide_Number", typeof(string));
     
             var pAN_NumberParameter = pAN_Number != null ?
-                new System.Data.Objects.ObjectParameter("PAN_Number", pAN_Number) :
-                new System.Data.Objects.ObjectParameter("PAN_Number", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("PAN_Number", pAN_Number) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("PAN_Number", typeof(string));
     
             // Annual turnover is declared as decimal even when null. This keeps the parameter's
             // type fixed for the procedure.
             var annual_TurnoverParameter = annual_Turnover.HasValue ?
-                new System.Data.Objects.ObjectParameter("Annual_Turnover", annual_Turnover) :
-                new System.Data.Objects.ObjectParameter("Annual_Turnover", typeof(decimal));
+                new System.Data.Entity.Core.Objects.ObjectParameter("Annual_Turnover", annual_Turnover) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("Annual_Turnover", typeof(decimal));
     
             var counter_TypeParameter = counter_Type != null ?
-                new System.Data.Objects.ObjectParameter("Counter_Type", counter_Type) :
-                new System.Data.Objects.ObjectParameter("Counter_Type", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("Counter_Type", counter_Type) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("Counter_Type", typeof(string));
     
             // The terms flag is three-state here: true, false, or a typed NULL when HasValue is
             // false.
             var terms_AuthParameter = terms_Auth.HasValue ?
-                new System.Data.Objects.ObjectParameter("Terms_Auth", terms_Auth) :
-                new System.Data.Objects.ObjectParameter("Terms_Auth", typeof(bool));
+                new System.Data.Entity.Core.Objects.ObjectParameter("Terms_Auth", terms_Auth) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("Terms_Auth", typeof(bool));
     
             var marital_StatusParameter = marital_Status != null ?
-                new System.Data.Objects.ObjectParameter("Marital_Status", marital_Status) :
-                new System.Data.Objects.ObjectParameter("Marital_Status", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("Marital_Status", marital_Status) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("Marital_Status", typeof(string));
     
             // The anniversary is sent as a string, not a date. Its format is whatever the caller
             // supplies.
             var wed_aniversaryParameter = wed_aniversary != null ?
-                new System.Data.Objects.ObjectParameter("Wed_aniversary", wed_aniversary) :
-                new System.Data.Objects.ObjectParameter("Wed_aniversary", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("Wed_aniversary", wed_aniversary) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("Wed_aniversary", typeof(string));
     
             var modifiedbyParameter = modifiedby != null ?
-                new System.Data.Objects.ObjectParameter("Modifiedby", modifiedby) :
-                new System.Data.Objects.ObjectParameter("Modifiedby", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("Modifiedby", modifiedby) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("Modifiedby", typeof(string));
     
             // The pesticide validity date follows the same typed-null rule as the date of birth.
             var pesticideValidityDateParameter = pesticideValidityDate.HasValue ?
-                new System.Data.Objects.ObjectParameter("PesticideValidityDate", pesticideValidityDate) :
-                new System.Data.Objects.ObjectParameter("PesticideValidityDate", typeof(System.DateTime));
+                new System.Data.Entity.Core.Objects.ObjectParameter("PesticideValidityDate", pesticideValidityDate) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("PesticideValidityDate", typeof(System.DateTime));
     
             var aadharNumberParameter = aadharNumber != null ?
-                new System.Data.Objects.ObjectParameter("AadharNumber", aadharNumber) :
-                new System.Data.Objects.ObjectParameter("AadharNumber", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("AadharNumber", aadharNumber) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("AadharNumber", typeof(string));
     
             var existingPioneerSeedsRetailerParameter = existingPioneerSeedsRetailer != null ?
-                new System.Data.Objects.ObjectParameter("ExistingPioneerSeedsRetailer", existingPioneerSeedsRetailer) :
-                new System.Data.Objects.ObjectParameter("ExistingPioneerSeedsRetailer", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("ExistingPioneerSeedsRetailer", existingPioneerSeedsRetailer) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("ExistingPioneerSeedsRetailer", typeof(string));
     
             var pioneerParivarMemberParameter = pioneerParivarMember != null ?
-                new System.Data.Objects.ObjectParameter("PioneerParivarMember", pioneerParivarMember) :
-                new System.Data.Objects.ObjectParameter("PioneerParivarMember", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("PioneerParivarMember", pioneerParivarMember) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("PioneerParivarMember", typeof(string));
     
             var blockMandalParameter = blockMandal != null ?
-                new System.Data.Objects.ObjectParameter("BlockMandal", blockMandal) :
-                new System.Data.Objects.ObjectParameter("BlockMandal", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("BlockMandal", blockMandal) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("BlockMandal", typeof(string));
     
             var villageAreaParameter = villageArea != null ?
-                new System.Data.Objects.ObjectParameter("VillageArea", villageArea) :
-                new System.Data.Objects.ObjectParameter("VillageArea", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("VillageArea", villageArea) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("VillageArea", typeof(string));
     
             var pioneerParivarRetailerIDParameter = pioneerParivarRetailerID != null ?
-                new System.Data.Objects.ObjectParameter("PioneerParivarRetailerID", pioneerParivarRetailerID) :
-                new System.Data.Objects.ObjectParameter("PioneerParivarRetailerID", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("PioneerParivarRetailerID", pioneerParivarRetailerID) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("PioneerParivarRetailerID", typeof(string));
     
             // The order of the arguments in this list has to line up with the parameters declared
             // for the function import. retunID is appended last as the output value.
@@ -299,39 +299,39 @@ namespace DataLayer
         /// code. recordID is a caller-owned ObjectParameter that carries the new record's
         /// identifier back after execution. It is not created here.
         /// </summary>
-        public virtual int USP_InsertEnrollment_PB_API_Response(string retailer_id, string enrollmentRequestXML, string enrollmentResponseXML, string token, string loyCardNumber, string enrollmentCode, string enrollmentMessage, string createdby, System.Data.Objects.ObjectParameter recordID)
+        public virtual int USP_InsertEnrollment_PB_API_Response(string retailer_id, string enrollmentRequestXML, string enrollmentResponseXML, string token, string loyCardNumber, string enrollmentCode, string enrollmentMessage, string createdby, System.Data.Entity.Core.Objects.ObjectParameter recordID)
         {
             var retailer_idParameter = retailer_id != null ?
-                new System.Data.Objects.ObjectParameter("Retailer_id", retailer_id) :
-                new System.Data.Objects.ObjectParameter("Retailer_id", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("Retailer_id", retailer_id) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("Retailer_id", typeof(string));
     
             var enrollmentRequestXMLParameter = enrollmentRequestXML != null ?
-                new System.Data.Objects.ObjectParameter("EnrollmentRequestXML", enrollmentRequestXML) :
-                new System.Data.Objects.ObjectParameter("EnrollmentRequestXML", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("EnrollmentRequestXML", enrollmentRequestXML) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("EnrollmentRequestXML", typeof(string));
     
             var enrollmentResponseXMLParameter = enrollmentResponseXML != null ?
-                new System.Data.Objects.ObjectParameter("EnrollmentResponseXML", enrollmentResponseXML) :
-                new System.Data.Objects.ObjectParameter("EnrollmentResponseXML", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("EnrollmentResponseXML", enrollmentResponseXML) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("EnrollmentResponseXML", typeof(string));
     
             var tokenParameter = token != null ?
-                new System.Data.Objects.ObjectParameter("Token", token) :
-                new System.Data.Objects.ObjectParameter("Token", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("Token", token) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("Token", typeof(string));
     
             var loyCardNumberParameter = loyCardNumber != null ?
-                new System.Data.Objects.ObjectParameter("LoyCardNumber", loyCardNumber) :
-                new System.Data.Objects.ObjectParameter("LoyCardNumber", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("LoyCardNumber", loyCardNumber) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("LoyCardNumber", typeof(string));
     
             var enrollmentCodeParameter = enrollmentCode != null ?
-                new System.Data.Objects.ObjectParameter("EnrollmentCode", enrollmentCode) :
-                new System.Data.Objects.ObjectParameter("EnrollmentCode", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("EnrollmentCode", enrollmentCode) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("EnrollmentCode", typeof(string));
     
             var enrollmentMessageParameter = enrollmentMessage != null ?
-                new System.Data.Objects.ObjectParameter("EnrollmentMessage", enrollmentMessage) :
-                new System.Data.Objects.ObjectParameter("EnrollmentMessage", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("EnrollmentMessage", enrollmentMessage) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("EnrollmentMessage", typeof(string));
     
             var createdbyParameter = createdby != null ?
-                new System.Data.Objects.ObjectParameter("Createdby", createdby) :
-                new System.Data.Objects.ObjectParameter("Createdby", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("Createdby", createdby) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("Createdby", typeof(string));
     
             // recordID is passed without wrapping, so its direction and type are set by the
             // caller.
@@ -346,30 +346,30 @@ namespace DataLayer
         public virtual int USP_UpdateEnrollment_Stitch_PB_API_Response(string retailerID, string recordID, string stitchRequstXML, string stitchResponeXML, string stitchCode, string stitchMessage)
         {
             var retailerIDParameter = retailerID != null ?
-                new System.Data.Objects.ObjectParameter("RetailerID", retailerID) :
-                new System.Data.Objects.ObjectParameter("RetailerID", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("RetailerID", retailerID) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("RetailerID", typeof(string));
     
             // A null record ID is sent as NULL. The procedure then decides which row, if any, is
             // updated.
             var recordIDParameter = recordID != null ?
-                new System.Data.Objects.ObjectParameter("RecordID", recordID) :
-                new System.Data.Objects.ObjectParameter("RecordID", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("RecordID", recordID) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("RecordID", typeof(string));
     
             var stitchRequstXMLParameter = stitchRequstXML != null ?
-                new System.Data.Objects.ObjectParameter("StitchRequstXML", stitchRequstXML) :
-                new System.Data.Objects.ObjectParameter("StitchRequstXML", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("StitchRequstXML", stitchRequstXML) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("StitchRequstXML", typeof(string));
     
             var stitchResponeXMLParameter = stitchResponeXML != null ?
-                new System.Data.Objects.ObjectParameter("StitchResponeXML", stitchResponeXML) :
-                new System.Data.Objects.ObjectParameter("StitchResponeXML", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("StitchResponeXML", stitchResponeXML) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("StitchResponeXML", typeof(string));
     
             var stitchCodeParameter = stitchCode != null ?
-                new System.Data.Objects.ObjectParameter("StitchCode", stitchCode) :
-                new System.Data.Objects.ObjectParameter("StitchCode", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("StitchCode", stitchCode) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("StitchCode", typeof(string));
     
             var stitchMessageParameter = stitchMessage != null ?
-                new System.Data.Objects.ObjectParameter("StitchMessage", stitchMessage) :
-                new System.Data.Objects.ObjectParameter("StitchMessage", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("StitchMessage", stitchMessage) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("StitchMessage", typeof(string));
     
             return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction("USP_UpdateEnrollment_Stitch_PB_API_Response", retailerIDParameter, recordIDParameter, stitchRequstXMLParameter, stitchResponeXMLParameter, stitchCodeParameter, stitchMessageParameter);
         }
@@ -381,8 +381,8 @@ namespace DataLayer
         public virtual ObjectResult<Nullable<int>> USP_CheckProfileMandatoryItems(string retailerID)
         {
             var retailerIDParameter = retailerID != null ?
-                new System.Data.Objects.ObjectParameter("RetailerID", retailerID) :
-                new System.Data.Objects.ObjectParameter("RetailerID", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("RetailerID", retailerID) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("RetailerID", typeof(string));
     
             // The result is streamed. Enumerate it once, for example with FirstOrDefault, before
             // running another command on this context.
@@ -396,8 +396,8 @@ namespace DataLayer
         public virtual ObjectResult<USP_getCardNoForPBAccountBalance_Result> USP_getCardNoForPBAccountBalance(string retailerID)
         {
             var retailerIDParameter = retailerID != null ?
-                new System.Data.Objects.ObjectParameter("RetailerID", retailerID) :
-                new System.Data.Objects.ObjectParameter("RetailerID", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("RetailerID", retailerID) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("RetailerID", typeof(string));
     
             return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<USP_getCardNoForPBAccountBalance_Result>("USP_getCardNoForPBAccountBalance", retailerIDParameter);
         }
@@ -405,8 +405,8 @@ namespace DataLayer
         public virtual ObjectResult<USP_getCardNoForPBAccountBalance1_Result> USP_getCardNoForPBAccountBalance1(string retailerID)
         {
             var retailerIDParameter = retailerID != null ?
-                new System.Data.Objects.ObjectParameter("RetailerID", retailerID) :
-                new System.Data.Objects.ObjectParameter("RetailerID", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("RetailerID", retailerID) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("RetailerID", typeof(string));
     
             return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<USP_getCardNoForPBAccountBalance1_Result>("USP_getCardNoForPBAccountBalance1", retailerIDParameter);
         }
@@ -414,8 +414,8 @@ namespace DataLayer
         public virtual ObjectResult<USP_getCardNoForPBAccountBalanceNew_Result> USP_getCardNoForPBAccountBalanceNew(string retailerID)
         {
             var retailerIDParameter = retailerID != null ?
-                new System.Data.Objects.ObjectParameter("RetailerID", retailerID) :
-                new System.Data.Objects.ObjectParameter("RetailerID", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("RetailerID", retailerID) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("RetailerID", typeof(string));
     
             return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<USP_getCardNoForPBAccountBalanceNew_Result>("USP_getCardNoForPBAccountBalanceNew", retailerIDParameter);
         }
@@ -426,8 +426,8 @@ namespace DataLayer
         public virtual ObjectResult<USP_CheckPANCardNo_Result> USP_CheckPANCardNo(string pAN_Number)
         {
             var pAN_NumberParameter = pAN_Number != null ?
-                new System.Data.Objects.ObjectParameter("PAN_Number", pAN_Number) :
-                new System.Data.Objects.ObjectParameter("PAN_Number", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("PAN_Number", pAN_Number) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("PAN_Number", typeof(string));
     
             return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<USP_CheckPANCardNo_Result>("USP_CheckPANCardNo", pAN_NumberParameter);
         }
@@ -439,16 +439,16 @@ namespace DataLayer
         public virtual int USP_DisplayVerificationDetails_ForSIO(string year, string disCode, string territoryCode)
         {
             var yearParameter = year != null ?
-                new System.Data.Objects.ObjectParameter("Year", year) :
-                new System.Data.Objects.ObjectParameter("Year", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("Year", year) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("Year", typeof(string));
     
             var disCodeParameter = disCode != null ?
-                new System.Data.Objects.ObjectParameter("DisCode", disCode) :
-                new System.Data.Objects.ObjectParameter("DisCode", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("DisCode", disCode) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("DisCode", typeof(string));
     
             var territoryCodeParameter = territoryCode != null ?
-                new System.Data.Objects.ObjectParameter("TerritoryCode", territoryCode) :
-                new System.Data.Objects.ObjectParameter("TerritoryCode", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("TerritoryCode", territoryCode) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("TerritoryCode", typeof(string));
     
             return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction("USP_DisplayVerificationDetails_ForSIO", yearParameter, disCodeParameter, territoryCodeParameter);
         }
@@ -460,16 +460,16 @@ namespace DataLayer
         public virtual int USP_DisplayVerificationDetails_ForSIO_test(string year, string disCode, string territoryCode)
         {
             var yearParameter = year != null ?
-                new System.Data.Objects.ObjectParameter("Year", year) :
-                new System.Data.Objects.ObjectParameter("Year", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("Year", year) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("Year", typeof(string));
     
             var disCodeParameter = disCode != null ?
-                new System.Data.Objects.ObjectParameter("DisCode", disCode) :
-                new System.Data.Objects.ObjectParameter("DisCode", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("DisCode", disCode) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("DisCode", typeof(string));
     
             var territoryCodeParameter = territoryCode != null ?
-                new System.Data.Objects.ObjectParameter("TerritoryCode", territoryCode) :
-                new System.Data.Objects.ObjectParameter("TerritoryCode", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("TerritoryCode", territoryCode) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("TerritoryCode", typeof(string));
     
             return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction("USP_DisplayVerificationDetails_ForSIO_test", yearParameter, disCodeParameter, territoryCodeParameter);
         }
@@ -480,16 +480,16 @@ namespace DataLayer
         public virtual int USP_DisplayVerificationDetails_ForSIO_test2(string year, string disCode, string territoryCode)
         {
             var yearParameter = year != null ?
-                new System.Data.Objects.ObjectParameter("Year", year) :
-                new System.Data.Objects.ObjectParameter("Year", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("Year", year) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("Year", typeof(string));
     
             var disCodeParameter = disCode != null ?
-                new System.Data.Objects.ObjectParameter("DisCode", disCode) :
-                new System.Data.Objects.ObjectParameter("DisCode", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("DisCode", disCode) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("DisCode", typeof(string));
     
             var territoryCodeParameter = territoryCode != null ?
-                new System.Data.Objects.ObjectParameter("TerritoryCode", territoryCode) :
-                new System.Data.Objects.ObjectParameter("TerritoryCode", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("TerritoryCode", territoryCode) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("TerritoryCode", typeof(string));
     
             return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction("USP_DisplayVerificationDetails_ForSIO_test2", yearParameter, disCodeParameter, territoryCodeParameter);
         }
@@ -501,16 +501,16 @@ namespace DataLayer
         public virtual ObjectResult<USP_DisplayVerificationDetails_ForSIO_test3_Result> USP_DisplayVerificationDetails_ForSIO_test3(string year, string disCode, string territoryCode)
         {
             var yearParameter = year != null ?
-                new System.Data.Objects.ObjectParameter("Year", year) :
-                new System.Data.Objects.ObjectParameter("Year", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("Year", year) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("Year", typeof(string));
     
             var disCodeParameter = disCode != null ?
-                new System.Data.Objects.ObjectParameter("DisCode", disCode) :
-                new System.Data.Objects.ObjectParameter("DisCode", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("DisCode", disCode) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("DisCode", typeof(string));
     
             var territoryCodeParameter = territoryCode != null ?
-                new System.Data.Objects.ObjectParameter("TerritoryCode", territoryCode) :
-                new System.Data.Objects.ObjectParameter("TerritoryCode", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("TerritoryCode", territoryCode) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("TerritoryCode", typeof(string));
     
             return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<USP_DisplayVerificationDetails_ForSIO_test3_Result>("USP_DisplayVerificationDetails_ForSIO_test3", yearParameter, disCodeParameter, territoryCodeParameter);
         }
@@ -522,16 +522,16 @@ namespace DataLayer
         public virtual ObjectResult<USP_DisplayVerificationDetails_ToSIO_Result> USP_DisplayVerificationDetails_ToSIO(string year, string disCode, string territoryCode)
         {
             var yearParameter = year != null ?
-                new System.Data.Objects.ObjectParameter("Year", year) :
-                new System.Data.Objects.ObjectParameter("Year", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("Year", year) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("Year", typeof(string));
     
             var disCodeParameter = disCode != null ?
-                new System.Data.Objects.ObjectParameter("DisCode", disCode) :
-                new System.Data.Objects.ObjectParameter("DisCode", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("DisCode", disCode) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("DisCode", typeof(string));
     
             var territoryCodeParameter = territoryCode != null ?
-                new System.Data.Objects.ObjectParameter("TerritoryCode", territoryCode) :
-                new System.Data.Objects.ObjectParameter("TerritoryCode", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("TerritoryCode", territoryCode) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("TerritoryCode", typeof(string));
     
             return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<USP_DisplayVerificationDetails_ToSIO_Result>("USP_DisplayVerificationDetails_ToSIO", yearParameter, disCodeParameter, territoryCodeParameter);
         }
@@ -544,16 +544,16 @@ namespace DataLayer
         public virtual ObjectResult<USP_DisplayVerificationDetails_ToSIO_New_Result> USP_DisplayVerificationDetails_ToSIO_New(string year, string disCode, string territoryCode)
         {
             var yearParameter = year != null ?
-                new System.Data.Objects.ObjectParameter("Year", year) :
-                new System.Data.Objects.ObjectParameter("Year", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("Year", year) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("Year", typeof(string));
     
             var disCodeParameter = disCode != null ?
-                new System.Data.Objects.ObjectParameter("DisCode", disCode) :
-                new System.Data.Objects.ObjectParameter("DisCode", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("DisCode", disCode) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("DisCode", typeof(string));
     
             var territoryCodeParameter = territoryCode != null ?
-                new System.Data.Objects.ObjectParameter("TerritoryCode", territoryCode) :
-                new System.Data.Objects.ObjectParameter("TerritoryCode", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("TerritoryCode", territoryCode) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("TerritoryCode", typeof(string));
     
             return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<USP_DisplayVerificationDetails_ToSIO_New_Result>("USP_DisplayVerificationDetails_ToSIO_New", yearParameter, disCodeParameter, territoryCodeParameter);
         }
@@ -565,16 +565,16 @@ namespace DataLayer
         public virtual ObjectResult<USP_DisplayValidationDetails_ToSIO_Result> USP_DisplayValidationDetails_ToSIO(string year, string disCode, string territoryCode)
         {
             var yearParameter = year != null ?
-                new System.Data.Objects.ObjectParameter("Year", year) :
-                new System.Data.Objects.ObjectParameter("Year", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("Year", year) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("Year", typeof(string));
     
             var disCodeParameter = disCode != null ?
-                new System.Data.Objects.ObjectParameter("DisCode", disCode) :
-                new System.Data.Objects.ObjectParameter("DisCode", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("DisCode", disCode) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("DisCode", typeof(string));
     
             var territoryCodeParameter = territoryCode != null ?
-                new System.Data.Objects.ObjectParameter("TerritoryCode", territoryCode) :
-                new System.Data.Objects.ObjectParameter("TerritoryCode", typeof(string));
+                new System.Data.Entity.Core.Objects.ObjectParameter("TerritoryCode", territoryCode) :
+                new System.Data.Entity.Core.Objects.ObjectParameter("TerritoryCode", typeof(string));
     
             return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<USP_DisplayValidationDetails_ToSIO_Result>("USP_DisplayValidationDetails_ToSIO", yearParameter, disCodeParameter, territoryCodeParameter);
         }

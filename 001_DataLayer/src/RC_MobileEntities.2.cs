@@ -3,7 +3,7 @@ using RalteVio.Entities;
 using System.Data.Entity;
 using System.Data.Entity.Infrastructure;
 using System;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System;
 
 namespace DataLayer
@@ -91,13 +91,13 @@ namespace DataLayer
         /// The round points methods call different procedures with the same RetailerId argument.
         /// Each result type is shaped to its own procedure's columns.
         /// </summary>
-        public virtual ObjectResult<spGet_RoundCalculatedPoints_Result> spGet_RoundCalculatedPoints(string retailerId)
+        public virtual ObjectResult<USP_GetRoundCalculatedPoints_Result> spGet_RoundCalculatedPoints(string retailerId)
         {
             var retailerIdParameter = retailerId != null ?
                         new ObjectParameter("RetailerId", retailerId) :
                         new ObjectParameter("RetailerId", typeof(string));
 
-            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<spGet_RoundCalculatedPoints_Result>("spGet_RoundCalculatedPoints", retailerIdParameter);
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<USP_GetRoundCalculatedPoints_Result>("spGet_RoundCalculatedPoints", retailerIdParameter);
         }
 
         /// <summary>
@@ -190,13 +190,13 @@ namespace DataLayer
             return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<spGetDistributorList_SIO_New_Result>("spGetDistributorList_SIO_New", territoryCodeParameter);
         }
 
-        public virtual ObjectResult<spGet_RoundCalculatedPoints_New_Result> spGet_RoundCalculatedPoints_New(string retailerId)
+        public virtual ObjectResult<USP_GetRoundCalculatedPoints_New_Result> spGet_RoundCalculatedPoints_New(string retailerId)
         {
             var retailerIdParameter = retailerId != null ?
                         new ObjectParameter("RetailerId", retailerId) :
                         new ObjectParameter("RetailerId", typeof(string));
 
-            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<spGet_RoundCalculatedPoints_New_Result>("spGet_RoundCalculatedPoints_New", retailerIdParameter);
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<USP_GetRoundCalculatedPoints_New_Result>("spGet_RoundCalculatedPoints_New", retailerIdParameter);
         }
 
         public virtual ObjectResult<USP_GetRoundCalculatedPoints_Result> USP_GetRoundCalculatedPoints(string retailerId)

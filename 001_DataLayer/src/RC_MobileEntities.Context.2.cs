@@ -3,7 +3,7 @@ namespace DataLayer
     using System;
     using System.Data.Entity;
     using System.Data.Entity.Infrastructure;
-    using System.Data.Objects;
+    using System.Data.Entity.Core.Objects;
 
     public partial class RC_MobileEntities : DbContext
     {

@@ -2,7 +2,7 @@ namespace DataLayer
 {
     using System;
     
-    public partial class USP_GetQuizDetails_Result1
+    public partial class USP_GetQuizDetails_Result
     {
         public string QuizName { get; set; }
         public int QuestionID { get; set; }
@@ -32,5 +32,11 @@ namespace DataLayer
         /// This is not nullable and tells how many of OptA to OptE apply.
         /// </summary>
         public int NoOfOptions { get; set; }
+        public string DC1 { get; set; }
+        public string DC2 { get; set; }
+        public string DC3 { get; set; }
+        public string DC4 { get; set; }
+        public string DC5 { get; set; }
+        public string ResponseType { get; set; }
     }
 }

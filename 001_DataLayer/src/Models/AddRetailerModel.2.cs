@@ -4,12 +4,12 @@ using System.Collections.Generic;
 using System.Data.Entity;
 using System.Data.Entity.Infrastructure;
 using System.Linq;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using RalteVio.Entities.ServiceEntities;
 
 namespace DataLayer.Models
 {
-    public class AddRetailerModel
+    public partial class AddRetailerModel
     {
         public Entities.ServiceEntities.ClientResponse<List<Entities.ServiceEntities.getPinCodeEntitiy>> GetPinCodeModel(int Login_ID)
         {

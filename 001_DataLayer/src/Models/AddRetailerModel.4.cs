@@ -7,8 +7,8 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Data.Entity.Infrastructure;
-using System.Data.Objects;
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.Objects;
+using System.Data.Entity.Core.Objects.DataClasses;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -292,7 +292,7 @@ namespace DataLayer.Models
                         log.Info("Method-AddUpdateRetailerMaster-save Retailer_Profile document Mobile : " + _AE.primary_Mobile);
                         // Documents are keyed by RetunID, the ID returned from the procedure, so
                         // new retailers get their freshly created ID.
-                        SaveRetailerDocuments(_AE.Retailer_Profile, Convert.ToString(RetunID.Value), RetailerDoc.Retailer_Profile.ToString(), 0
+                        SaveRetailerDocuments(_AE.Retailer_Profile, Convert.ToString(RetunID.Value), RetailerDoc.RETAILERPROFILE.ToString(), 0
                             , _AE.seed_Licence_No, seed_LicenceExpiry, _AE.pesticide_Number, pesticideValidityDate, _AE.identity_Number, ref isdocChange);
                     }
 
@@ -303,13 +303,13 @@ namespace DataLayer.Models
                         if (_AE.govt_Proof.Value == 2) //pan
                         {
                             log.Info("Method-AddUpdateRetailerMaster-save Pan_Card Mobile : " + _AE.primary_Mobile);
-                            SaveRetailerDocuments(_AE.govt_Proof_Document, Convert.ToString(RetunID.Value), RetailerDoc.Pan_Card.ToString()
+                            SaveRetailerDocuments(_AE.govt_Proof_Document, Convert.ToString(RetunID.Value), RetailerDoc.PAN_CARD.ToString()
                                 , _AE.govt_Proof_Pre_Req, _AE.seed_Licence_No, seed_LicenceExpiry, _AE.pesticide_Number, pesticideValidityDate, _AE.identity_Number, ref isdocChange);
                         }
                         if (_AE.govt_Proof.Value == 3) //aadhar_Card
                         {
                             log.Info("Method-AddUpdateRetailerMaster-save Aadhar_Card Mobile : " + _AE.primary_Mobile);
-                            SaveRetailerDocuments(_AE.govt_Proof_Document, Convert.ToString(RetunID.Value), RetailerDoc.Aadhar_Card.ToString()
+                            SaveRetailerDocuments(_AE.govt_Proof_Document, Convert.ToString(RetunID.Value), RetailerDoc.AADHAR_CARD.ToString()
                                 , _AE.govt_Proof_Pre_Req, _AE.seed_Licence_No, seed_LicenceExpiry, _AE.pesticide_Number, pesticideValidityDate, _AE.identity_Number, ref isdocChange);
                         }
                         if (_AE.govt_Proof.Value == 6) //driving_Licence
@@ -327,7 +327,7 @@ namespace DataLayer.Models
                         if (_AE.govt_Proof.Value == 8) //Pan_Card_2
                         {
                             log.Info("Method-AddUpdateRetailerMaster-save Pan_Card_2 Mobile : " + _AE.primary_Mobile);
-                            SaveRetailerDocuments(_AE.govt_Proof_Document, Convert.ToString(RetunID.Value), RetailerDoc.Pan_Card_2.ToString()
+                            SaveRetailerDocuments(_AE.govt_Proof_Document, Convert.ToString(RetunID.Value), RetailerDoc.PAN_CARD_2.ToString()
                                , _AE.govt_Proof_Pre_Req, _AE.seed_Licence_No, seed_LicenceExpiry, _AE.pesticide_Number, pesticideValidityDate, _AE.identity_Number, ref isdocChange);
                         }
                     }
@@ -348,15 +348,15 @@ namespace DataLayer.Models
                             // passed as the document type that way.
                             string fileNameTye = "";
                             if (_AE.govt_Proof.GetValueOrDefault() == 2) //pan
-                                fileNameTye = RetailerDoc.Pan_Card.ToString();
+                                fileNameTye = RetailerDoc.PAN_CARD.ToString();
                             else if (_AE.govt_Proof.GetValueOrDefault() == 3) //aadhar_Card
-                                fileNameTye = RetailerDoc.Aadhar_Card.ToString();
+                                fileNameTye = RetailerDoc.AADHAR_CARD.ToString();
                             else if (_AE.govt_Proof.GetValueOrDefault() == 6) //driving_Licence
                                 fileNameTye = RetailerDoc.DRIVING_LICENCE.ToString();
                             else if (_AE.govt_Proof.GetValueOrDefault() == 7) //passport
                                 fileNameTye = RetailerDoc.PASSPORT.ToString();
                             else if (_AE.govt_Proof.GetValueOrDefault() == 8) //Pan_Card_2
-                                fileNameTye = RetailerDoc.Pan_Card_2.ToString();
+                                fileNameTye = RetailerDoc.PAN_CARD_2.ToString();
 
                             SaveRetailerDocuments(fileName, Convert.ToString(RetunID.Value), fileNameTye
                                 , _AE.govt_Proof_Pre_Req, _AE.seed_Licence_No, seed_LicenceExpiry, _AE.pesticide_Number, pesticideValidityDate, _AE.identity_Number, ref isdocChange);

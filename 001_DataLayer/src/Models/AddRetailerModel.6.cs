@@ -1,5 +1,4 @@
 using DataLayer;
-using RalteVio.Entities.Common;
 using RalteVio.Entities.Enums;
 using RalteVio.Entities.ServiceEntities;
 using Newtonsoft.Json;
@@ -7,7 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Entity.Infrastructure;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Linq;
 
 

@@ -4,7 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.Entity;
 using System.Data.Entity.Infrastructure;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.IO;
 using System.Linq;
 using System.Web;
@@ -12,13 +12,12 @@ using System.Web.Hosting;
 using Newtonsoft.Json;
 using System.Data;
 using RalteVio.Entities.Enums;
-using DataLayer.Repository.Interface;
 using System.Configuration;
 using log4net;
 
 namespace DataLayer.Models
 {
-    public class AddRetailerModel
+    public partial class AddRetailerModel
     {
 
         public ClientResponse<String> AddUpdateRetailer(AddRetailerEntity _AE)

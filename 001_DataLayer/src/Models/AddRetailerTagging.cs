@@ -3,7 +3,7 @@ using RalteVio.Entities.ServiceEntities;
 using log4net;
 using System;
 using System.Data.Entity;
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.Objects.DataClasses;
 using System.Web;
 
 namespace DataLayer.Models

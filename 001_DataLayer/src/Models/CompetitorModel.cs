@@ -55,8 +55,8 @@ namespace DataLayer.Models
             try
             {
 
-                System.Data.Objects.ObjectParameter _SalesId = new System.Data.Objects.ObjectParameter("AutoID", 0);
-                System.Data.Objects.ObjectParameter _ReturnId = new System.Data.Objects.ObjectParameter("ReturnID", 0);
+                System.Data.Entity.Core.Objects.ObjectParameter _SalesId = new System.Data.Entity.Core.Objects.ObjectParameter("AutoID", 0);
+                System.Data.Entity.Core.Objects.ObjectParameter _ReturnId = new System.Data.Entity.Core.Objects.ObjectParameter("ReturnID", 0);
                 string _finalAutoID = string.Empty;
                 using (RC_MobileEntities _dbContext = new RC_MobileEntities())
                 {

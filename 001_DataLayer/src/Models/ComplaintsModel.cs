@@ -87,24 +87,24 @@ namespace DataLayer.Models
                         complaintEntity.RetailerAddress2 = dataItem.RetailerAddress2;
                         complaintEntity.RetailerName = dataItem.RetailerName;
                         complaintEntity.RetailerOwnerName = dataItem.RetailerOwnerName;
-                        if (dataItem.ComplaintLoggedByRole == ComplaintEnum.PSE.ToString() || dataItem.ComplaintLoggedByRole == ComplaintEnum.Retailer.ToString())
+                        if (dataItem.ComplaintLoggedByRole == ComplaintEnum.PSE.ToString() || dataItem.ComplaintLoggedByRole == ComplaintEnum.RETAILER.ToString())
                         {
-                            if (complaintEntity.ComplaintStatus.ToUpper() == ComplaintEnum.Open.ToString())
+                            if (complaintEntity.ComplaintStatus.ToUpper() == ComplaintEnum.OPEN.ToString())
                             {
                                 CompliantRetailer.Pending.Add(complaintEntity);
                             }
-                            else if (complaintEntity.ComplaintStatus.ToUpper() == ComplaintEnum.Close.ToString() || complaintEntity.ComplaintStatus.ToUpper() == ComplaintEnum.Resolved.ToString() || complaintEntity.ComplaintStatus.ToUpper() == ComplaintEnum.Rejected.ToString())
+                            else if (complaintEntity.ComplaintStatus.ToUpper() == ComplaintEnum.CLOSE.ToString() || complaintEntity.ComplaintStatus.ToUpper() == ComplaintEnum.RESOLVED.ToString() || complaintEntity.ComplaintStatus.ToUpper() == ComplaintEnum.REJECTED.ToString())
                             {
                                 CompliantRetailer.Closed.Add(complaintEntity);
                             }
                         }
-                        else if (dataItem.ComplaintLoggedByRole == ComplaintEnum.Self.ToString())
+                        else if (dataItem.ComplaintLoggedByRole == ComplaintEnum.SELF.ToString())
                         {
-                            if (complaintEntity.ComplaintStatus.ToUpper() == ComplaintEnum.Open.ToString())
+                            if (complaintEntity.ComplaintStatus.ToUpper() == ComplaintEnum.OPEN.ToString())
                             {
                                 CompliantMy.Pending.Add(complaintEntity);
                             }
-                            else if (complaintEntity.ComplaintStatus.ToUpper() == ComplaintEnum.Close.ToString() || complaintEntity.ComplaintStatus.ToUpper() == ComplaintEnum.Resolved.ToString() || complaintEntity.ComplaintStatus.ToUpper() == ComplaintEnum.Rejected.ToString())
+                            else if (complaintEntity.ComplaintStatus.ToUpper() == ComplaintEnum.CLOSE.ToString() || complaintEntity.ComplaintStatus.ToUpper() == ComplaintEnum.RESOLVED.ToString() || complaintEntity.ComplaintStatus.ToUpper() == ComplaintEnum.REJECTED.ToString())
                             {
                                 CompliantMy.Closed.Add(complaintEntity);
                             }

@@ -1,10 +1,9 @@
-using DataLayer.EntityMap;
 using RalteVio.Entities.Enums;
 using RalteVio.Entities.ServiceEntities;
 using System;
 using System.Collections.Generic;
 using System.Data.Entity.Infrastructure;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.IO;
 using System.Linq;
 using System.Web;

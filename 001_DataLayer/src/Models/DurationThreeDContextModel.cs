@@ -1,4 +1,3 @@
-using DataLayer.EntityMap;
 using RalteVio.Entities.Enums;
 using RalteVio.Entities.ServiceEntities;
 using System;

@@ -1,4 +1,3 @@
-using DataLayer.DapperSQLClasses;
 using RalteVio.Entities.ServiceEntities;
 using log4net;
 using RalteVio.Entities.Enums;
@@ -110,27 +109,27 @@ namespace DataLayer.Models
                         // Direction and channel are upper-cased and compared to the enum member
                         // names, so a row only matches when the member name is spelled in upper
                         // case.
-                        if (temp1.InteractionDir.ToUpper() == InteractionEnum.Inbound.ToString())
+                        if (temp1.InteractionDir.ToUpper() == InteractionEnum.INBOUND.ToString())
                         {
-                            if (temp1.InteractionLoggedChannel.ToUpper() == InteractionEnum.Phone.ToString())
+                            if (temp1.InteractionLoggedChannel.ToUpper() == InteractionEnum.PHONE.ToString())
                             {
                                 Outbound.Phone.Add(temp1);
                             }
                             else if((temp1.InteractionLoggedChannel.ToUpper() == InteractionEnum.SMS.ToString()) ||
-                                (temp1.InteractionLoggedChannel.ToUpper() == InteractionEnum.Email.ToString()))
+                                (temp1.InteractionLoggedChannel.ToUpper() == InteractionEnum.MAIL.ToString()))
                             {
                                 Outbound.SMS.Add(temp1);
                             }
                         }
 
-                        if (temp1.InteractionDir.ToUpper() == InteractionEnum.Outbound.ToString())
+                        if (temp1.InteractionDir.ToUpper() == InteractionEnum.OUTBOUND.ToString())
                         {
-                            if (temp1.InteractionLoggedChannel.ToUpper() == InteractionEnum.Phone.ToString())
+                            if (temp1.InteractionLoggedChannel.ToUpper() == InteractionEnum.PHONE.ToString())
                             {
                                 Inbound.Phone.Add(temp1);
                             }
                             else if ((temp1.InteractionLoggedChannel.ToUpper() == InteractionEnum.SMS.ToString()) ||
-                                (temp1.InteractionLoggedChannel.ToUpper() == InteractionEnum.Email.ToString()))
+                                (temp1.InteractionLoggedChannel.ToUpper() == InteractionEnum.MAIL.ToString()))
                             {
                                 Inbound.SMS.Add(temp1);
                             }

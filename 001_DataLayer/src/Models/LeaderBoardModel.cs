@@ -1,5 +1,4 @@
 using RalteVio.Entities.ServiceEntities;
-using DataLayer.DapperSQLClasses;
 using log4net;
 using System;
 using System.Collections.Generic;

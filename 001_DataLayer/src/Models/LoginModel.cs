@@ -310,7 +310,7 @@ namespace DataLayer.Models
             ClientResponse<int> response = new ClientResponse<int>();
             try
             {
-                var result = new System.Data.Objects.ObjectParameter("Result", 0);
+                var result = new System.Data.Entity.Core.Objects.ObjectParameter("Result", 0);
                 using (RC_MobileEntities entities = new RC_MobileEntities())
                 {
                     entities.USP_GetLatestAppVersionControl(VersionCode, result);

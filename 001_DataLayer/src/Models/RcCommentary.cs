@@ -2,7 +2,7 @@ using System;
 using System.Web;
 using RalteVio.Entities.Enums;
 using RalteVio.Entities.ServiceEntities;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 
 namespace DataLayer.Models
 {

@@ -18,7 +18,7 @@ using log4net;
 using Newtonsoft;
 using Newtonsoft.Json;
 using System.Web.Script.Serialization;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 
 namespace DataLayer.Models
 {

@@ -1,4 +1,3 @@
-using DataLayer.CustomLogger;
 using RalteVio.Entities.Enums;
 using RalteVio.Entities.ServiceEntities;
 using System;
@@ -7,7 +6,7 @@ using System.Data;
 using System.Data.Common;
 using System.Data.Entity;
 using System.Data.Entity.Infrastructure;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Data.SqlClient;
 using System.Linq;
 

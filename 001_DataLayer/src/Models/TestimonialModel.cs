@@ -2,7 +2,6 @@ using System.Linq;
 using System.Web;
 using System.IO;
 using System.Web.Hosting;
-using RalteVio.Entities.Common;
 using RalteVio.Entities.ServiceEntities;
 using RalteVio.Entities.Enums;
 

@@ -1,4 +1,3 @@
-using RalteVio.Entities.Common;
 using RalteVio.Entities.Enums;
 using RalteVio.Entities.ServiceEntities;
 using System;

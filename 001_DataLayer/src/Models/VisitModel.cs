@@ -1,11 +1,10 @@
-using RalteVio.Entities.Common;
 using RalteVio.Entities.Enums;
 using RalteVio.Entities.ServiceEntities;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Entity.Validation;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Linq;
 using System.Runtime.CompilerServices;
 

@@ -11,7 +11,11 @@ namespace RalteVio.Entities.Enums
         CLOSE = 3, //CLOSE COMPLAINT
         CLOSED = 4, //CLOSED COMPLAINT
         RESOLVED = 5, //RESOLVED COMPLAINT
-        SIO = 6// SIO COMPLAINT
+        SIO = 6,// SIO COMPLAINT
+        OPEN = 7, //OPEN COMPLAINT
+        REJECTED = 8, //REJECTED COMPLAINT
+        PSE = 9, //PSE ROLE
+        SELF = 10 //SELF ROLE
 
     }                                    
 }

@@ -6,6 +6,7 @@ namespace RalteVio.Entities.Enums
         /// Persisted as 0 and 1, so do not reorder these members.
         /// </summary>
         CCC = 0, //CCC  (0)
-        NPA=1 //NPA (1)
+        NPA=1, //NPA (1)
+        COR=2 //COR (2)
     }
 }

@@ -68,6 +68,34 @@ namespace RalteVio.Entities.Enums
         /// <summary>
         /// New codes must use numbers not already taken, because clients match on the number.
         /// </summary>
-        MobileNoAssociatedWithOtherUser = 152
+        MobileNoAssociatedWithOtherUser = 152,
+        CardNotAvailableForUser = 153,
+        CatchBlock = 154,
+        DBError = 155,
+        DataNotAvailable = 156,
+        ErrorInSendingSMS = 157,
+        ExceptionOccur = 158,
+        Fail = 159,
+        Failed = 160,
+        Failure = 161,
+        InternalServerError = 162,
+        Invalid = 163,
+        MobileNumberNotAvlb = 164,
+        NORecordFound = 165,
+        NotFound = 166,
+        NotSuccess = 167,
+        PBNotAvailable = 168,
+        REQUEST_ACKNOWLEDGED = 169,
+        RecordNotFound = 170,
+        RetailerAlreadyEnrolled = 171,
+        SORRY_YOUR_ACCOUNT_IS_DEACTIVATED_PLEASE_CONTACT_TO_SYSTEM_ADMINISTRATOR = 172,
+        UNKNOWN = 173,
+        USERNOTFOUND = 174,
+        UnAuthenticated = 175,
+        UserNotRegistered = 176,
+        WRONGPASSWORD = 177,
+        YOUR_ACCOUNT_DOES_NOT_HAVE_ACCESS_TO_ACTIVE_PHARMA = 178,
+        productCodeAllReadyexits = 179,
+        SuccessFul = Success, SUCCESS = Success, Sucess = Success, ERROR = Error
     }
 }
