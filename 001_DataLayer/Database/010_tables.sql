@@ -1,8 +1,7 @@
 -- One table per entity set of the model (generated from the DataLayer C# classes).
 -- Column names and types follow the class properties; text is citext (case-insensitive like SQL Server).
-CREATE SCHEMA IF NOT EXISTS dbo;
 
-CREATE TABLE dbo."tblRetDetail" (
+CREATE TABLE "tblRetDetail" (
     "Emp_ID" integer NOT NULL,
     "bp_id" citext,
     "bp_owner_name" citext,
@@ -30,12 +29,12 @@ CREATE TABLE dbo."tblRetDetail" (
     "bp_data_tobeverified_by" citext
 );
 
-CREATE TABLE dbo."GETEmployeeDetail" (
+CREATE TABLE "GETEmployeeDetail" (
     "Login_ID" numeric(18,0) NOT NULL,
     "EMP_NAME" citext
 );
 
-CREATE TABLE dbo."VW_AddRetailerTagging" (
+CREATE TABLE "VW_AddRetailerTagging" (
     "Retailer_id" citext,
     "Contribution_Tag" citext,
     "Contribution_Tag_Year" citext,
@@ -46,7 +45,7 @@ CREATE TABLE dbo."VW_AddRetailerTagging" (
     "RecordStatus" boolean
 );
 
-CREATE TABLE dbo."VW_AuditLog" (
+CREATE TABLE "VW_AuditLog" (
     "LogID" numeric(18,0) NOT NULL,
     "TableName" citext,
     "RowID" numeric(18,0),
@@ -57,7 +56,7 @@ CREATE TABLE dbo."VW_AuditLog" (
     "ModifiedOn" timestamp
 );
 
-CREATE TABLE dbo."VW_BP_DIST" (
+CREATE TABLE "VW_BP_DIST" (
     "bp_id" citext,
     "bp_owner_name" citext,
     "bp_name" citext,
@@ -76,12 +75,12 @@ CREATE TABLE dbo."VW_BP_DIST" (
     "bp_pest_lic" citext
 );
 
-CREATE TABLE dbo."VW_BP_Mapping" (
+CREATE TABLE "VW_BP_Mapping" (
     "bp_id" citext,
     "parent_bp_id" citext
 );
 
-CREATE TABLE dbo."VW_BP_Profile_Approval" (
+CREATE TABLE "VW_BP_Profile_Approval" (
     "CR_Type" citext,
     "User_ID" bigint,
     "CR_IDKey" numeric(18,0) NOT NULL,
@@ -95,12 +94,12 @@ CREATE TABLE dbo."VW_BP_Profile_Approval" (
     "DocumentRejectionReason" citext
 );
 
-CREATE TABLE dbo."VW_BP_Profile_Approval_CR" (
+CREATE TABLE "VW_BP_Profile_Approval_CR" (
     "CR_IDKey" numeric(18,0) NOT NULL,
     "RequestStatus" boolean
 );
 
-CREATE TABLE dbo."VW_BP_RET" (
+CREATE TABLE "VW_BP_RET" (
     "User_Id" bigint,
     "bp_id" citext,
     "bp_owner_name" citext,
@@ -129,7 +128,7 @@ CREATE TABLE dbo."VW_BP_RET" (
     "ThreeDContest" boolean
 );
 
-CREATE TABLE dbo."VW_CompetitorSales" (
+CREATE TABLE "VW_CompetitorSales" (
     "AutoID" numeric(18,0) NOT NULL,
     "RetailerId" citext,
     "CID" citext,
@@ -141,7 +140,7 @@ CREATE TABLE dbo."VW_CompetitorSales" (
     "CreatedOn" timestamp
 );
 
-CREATE TABLE dbo."VW_Complaints_dtl" (
+CREATE TABLE "VW_Complaints_dtl" (
     "RecordId" numeric(18,0) NOT NULL,
     "cmplnt_id" citext,
     "cmplnt_response_dt" timestamp,
@@ -149,7 +148,7 @@ CREATE TABLE dbo."VW_Complaints_dtl" (
     "cmplnt_response_by" citext
 );
 
-CREATE TABLE dbo."VW_Complaints_hdr" (
+CREATE TABLE "VW_Complaints_hdr" (
     "cmplnt_id" citext,
     "cmplnt_logged_by_role" citext,
     "User_Id" bigint,
@@ -164,18 +163,18 @@ CREATE TABLE dbo."VW_Complaints_hdr" (
     "Cmplnt_res_dt" timestamp
 );
 
-CREATE TABLE dbo."VW_ContextMaster" (
+CREATE TABLE "VW_ContextMaster" (
     "Context" citext
 );
 
-CREATE TABLE dbo."VW_Dist_Mapping" (
+CREATE TABLE "VW_Dist_Mapping" (
     "User_ID" bigint,
     "bp_id" citext,
     "verified_till" citext,
     "Validation_ID" numeric(18,0)
 );
 
-CREATE TABLE dbo."VW_Dist_Mapping_New_Dist" (
+CREATE TABLE "VW_Dist_Mapping_New_Dist" (
     "User_ID" integer NOT NULL,
     "Name" citext,
     "bp_id" citext,
@@ -183,7 +182,7 @@ CREATE TABLE dbo."VW_Dist_Mapping_New_Dist" (
     "CreatedOn" integer
 );
 
-CREATE TABLE dbo."VW_Dist_Mapping_New_For_Details" (
+CREATE TABLE "VW_Dist_Mapping_New_For_Details" (
     "Emp_ID" integer NOT NULL,
     "bp_id" citext,
     "YEA" integer,
@@ -200,7 +199,7 @@ CREATE TABLE dbo."VW_Dist_Mapping_New_For_Details" (
     "tcode" citext
 );
 
-CREATE TABLE dbo."VW_Dist_Mapping_New_For_Details_Refresh" (
+CREATE TABLE "VW_Dist_Mapping_New_For_Details_Refresh" (
     "Emp_ID" integer NOT NULL,
     "bp_id" citext NOT NULL,
     "YEA" integer,
@@ -217,7 +216,7 @@ CREATE TABLE dbo."VW_Dist_Mapping_New_For_Details_Refresh" (
     "tcode" citext
 );
 
-CREATE TABLE dbo."VW_Dist_Sales_Detail" (
+CREATE TABLE "VW_Dist_Sales_Detail" (
     "User_ID" bigint,
     "bp_id" citext NOT NULL,
     "sd_year" integer,
@@ -228,7 +227,7 @@ CREATE TABLE dbo."VW_Dist_Sales_Detail" (
     "sd_revenue" numeric(18,2)
 );
 
-CREATE TABLE dbo."VW_Dist_Sales_Summary" (
+CREATE TABLE "VW_Dist_Sales_Summary" (
     "User_ID" bigint,
     "bp_id" citext NOT NULL,
     "ss_year" integer,
@@ -237,7 +236,7 @@ CREATE TABLE dbo."VW_Dist_Sales_Summary" (
     "ss_Value" numeric(18,2)
 );
 
-CREATE TABLE dbo."VW_Employee" (
+CREATE TABLE "VW_Employee" (
     "Emp_ID" integer NOT NULL,
     "Nav_ID" citext,
     "Emp_Designation" integer,
@@ -266,7 +265,7 @@ CREATE TABLE dbo."VW_Employee" (
     "LOB" citext
 );
 
-CREATE TABLE dbo."VW_ETQR_Dashboard" (
+CREATE TABLE "VW_ETQR_Dashboard" (
     "User_id" bigint,
     "bp_pareto_flag" citext,
     "etqrd_year" integer,
@@ -276,7 +275,7 @@ CREATE TABLE dbo."VW_ETQR_Dashboard" (
     "etqrd_redeem" integer
 );
 
-CREATE TABLE dbo."VW_Greetings" (
+CREATE TABLE "VW_Greetings" (
     "User_id" bigint,
     "bp_id" citext,
     "gr_date" date,
@@ -288,7 +287,7 @@ CREATE TABLE dbo."VW_Greetings" (
     "MobileNumber" citext
 );
 
-CREATE TABLE dbo."VW_Interaction" (
+CREATE TABLE "VW_Interaction" (
     "int_id" numeric(18,0) NOT NULL,
     "Int_dir" citext,
     "int_logged_channel" citext,
@@ -304,20 +303,20 @@ CREATE TABLE dbo."VW_Interaction" (
     "int_tat" integer
 );
 
-CREATE TABLE dbo."VW_Marketing_orgn" (
+CREATE TABLE "VW_Marketing_orgn" (
     "bp_id" citext,
     "mktg_exec" integer NOT NULL,
     "mktg_mgr" citext
 );
 
-CREATE TABLE dbo."VW_Payback_Catalogue" (
+CREATE TABLE "VW_Payback_Catalogue" (
     "Gift_code" citext,
     "Gift_Category" citext,
     "Gift_Name" citext,
     "Gift_Points_Value" citext
 );
 
-CREATE TABLE dbo."VW_Pending_tasks" (
+CREATE TABLE "VW_Pending_tasks" (
     "Emp_ID" integer NOT NULL,
     "User_ID" bigint,
     "pt_Profile_approval" integer,
@@ -329,7 +328,7 @@ CREATE TABLE dbo."VW_Pending_tasks" (
     "pt_greetings" integer
 );
 
-CREATE TABLE dbo."VW_Pending_tasks_New" (
+CREATE TABLE "VW_Pending_tasks_New" (
     "Emp_ID" integer NOT NULL,
     "User_ID" bigint,
     "pt_Profile_approval" integer,
@@ -341,7 +340,7 @@ CREATE TABLE dbo."VW_Pending_tasks_New" (
     "pt_greetings" integer
 );
 
-CREATE TABLE dbo."VW_Pincode_Master" (
+CREATE TABLE "VW_Pincode_Master" (
     "Pincode" bigint NOT NULL,
     "State" citext,
     "District" citext,
@@ -349,7 +348,7 @@ CREATE TABLE dbo."VW_Pincode_Master" (
     "Area" citext
 );
 
-CREATE TABLE dbo."VW_Points_Detail" (
+CREATE TABLE "VW_Points_Detail" (
     "User_id" bigint,
     "bp_id" citext NOT NULL,
     "parent_bp_id" citext,
@@ -361,7 +360,7 @@ CREATE TABLE dbo."VW_Points_Detail" (
     "sd_Total_points" double precision
 );
 
-CREATE TABLE dbo."VW_Points_Master" (
+CREATE TABLE "VW_Points_Master" (
     "pt_year" citext,
     "bp_state" citext,
     "sd_type" citext,
@@ -370,14 +369,14 @@ CREATE TABLE dbo."VW_Points_Master" (
     "pts" numeric(18,2)
 );
 
-CREATE TABLE dbo."VW_Precall_IntComp" (
+CREATE TABLE "VW_Precall_IntComp" (
     "bp_id" citext NOT NULL,
     "pending_complaints" citext,
     "Last_Interaction_date" timestamp,
     "Last_Interacted_with" citext
 );
 
-CREATE TABLE dbo."VW_ProfileImages" (
+CREATE TABLE "VW_ProfileImages" (
     "RecordID" integer NOT NULL,
     "UserID" citext,
     "img_path" citext,
@@ -387,12 +386,12 @@ CREATE TABLE dbo."VW_ProfileImages" (
     "ModifiedOn" timestamp
 );
 
-CREATE TABLE dbo."VW_RC_App_Field_Values" (
+CREATE TABLE "VW_RC_App_Field_Values" (
     "Field_Name" citext,
     "Field_Value" citext
 );
 
-CREATE TABLE dbo."VW_RC_App_Settings" (
+CREATE TABLE "VW_RC_App_Settings" (
     "user_id" integer NOT NULL,
     "st_id" integer,
     "st_Name" citext,
@@ -401,7 +400,7 @@ CREATE TABLE dbo."VW_RC_App_Settings" (
     "st_Value_3" citext
 );
 
-CREATE TABLE dbo."VW_RC_User_Master" (
+CREATE TABLE "VW_RC_User_Master" (
     "User_ID" bigint,
     "Emp_Code" citext,
     "emp_name" citext,
@@ -411,7 +410,7 @@ CREATE TABLE dbo."VW_RC_User_Master" (
     "emp_dob" timestamp
 );
 
-CREATE TABLE dbo."VW_Retailer_LIQ" (
+CREATE TABLE "VW_Retailer_LIQ" (
     "Ret_ID" numeric(18,0) NOT NULL,
     "Retailer_id" citext,
     "New_To_RC" citext,
@@ -499,7 +498,7 @@ CREATE TABLE dbo."VW_Retailer_LIQ" (
     "TerritoryCode" citext
 );
 
-CREATE TABLE dbo."VW_Retailer_New" (
+CREATE TABLE "VW_Retailer_New" (
     "Ret_ID" numeric(18,0) NOT NULL,
     "Retailer_id" citext,
     "New_To_RC" citext,
@@ -594,7 +593,7 @@ CREATE TABLE dbo."VW_Retailer_New" (
     "PioneerParivarRetailerID" citext
 );
 
-CREATE TABLE dbo."VW_Retailer_Sales_Validation_Master" (
+CREATE TABLE "VW_Retailer_Sales_Validation_Master" (
     "Validation_ID" numeric(18,0) NOT NULL,
     "Dist_code" citext,
     "Date" timestamp,
@@ -625,7 +624,7 @@ CREATE TABLE dbo."VW_Retailer_Sales_Validation_Master" (
     "TerritoryCode" citext
 );
 
-CREATE TABLE dbo."VW_RETAILERS_DETAILS" (
+CREATE TABLE "VW_RETAILERS_DETAILS" (
     "Emp_ID" integer NOT NULL,
     "bp_id" citext,
     "bp_owner_name" citext,
@@ -645,11 +644,11 @@ CREATE TABLE dbo."VW_RETAILERS_DETAILS" (
     "bp_status" boolean
 );
 
-CREATE TABLE dbo."VW_Sales_Entry_For" (
+CREATE TABLE "VW_Sales_Entry_For" (
     "Allow_Entry" citext
 );
 
-CREATE TABLE dbo."VW_Sales_orgn" (
+CREATE TABLE "VW_Sales_orgn" (
     "bp_id" citext,
     "sales_exec" integer,
     "sales_asm" integer,
@@ -659,7 +658,7 @@ CREATE TABLE dbo."VW_Sales_orgn" (
     "sales_md" integer
 );
 
-CREATE TABLE dbo."VW_Sales_Summary" (
+CREATE TABLE "VW_Sales_Summary" (
     "User_Id" bigint,
     "bp_id" citext,
     "ss_year" integer,
@@ -668,7 +667,7 @@ CREATE TABLE dbo."VW_Sales_Summary" (
     "ss_Value" double precision
 );
 
-CREATE TABLE dbo."VW_Sales_Validation" (
+CREATE TABLE "VW_Sales_Validation" (
     "User_ID" bigint,
     "bp_id" citext,
     "sales_entered_till_dt" timestamp,
@@ -677,7 +676,7 @@ CREATE TABLE dbo."VW_Sales_Validation" (
     "sales_validated_dt" timestamp
 );
 
-CREATE TABLE dbo."VW_User_Dashboard" (
+CREATE TABLE "VW_User_Dashboard" (
     "User_Id" bigint,
     "DB_Component" citext,
     "DB_Component_Type" citext,
@@ -685,7 +684,7 @@ CREATE TABLE dbo."VW_User_Dashboard" (
     "Unit" citext
 );
 
-CREATE TABLE dbo."VW_Users" (
+CREATE TABLE "VW_Users" (
     "Login_ID" numeric(18,0) NOT NULL,
     "User_password" citext,
     "Users_Id" citext,
@@ -696,7 +695,7 @@ CREATE TABLE dbo."VW_Users" (
     "CreatedOn" timestamp
 );
 
-CREATE TABLE dbo."VW_Visits" (
+CREATE TABLE "VW_Visits" (
     "visit_id" integer NOT NULL,
     "visit_input_channel" citext,
     "bp_id" citext,
@@ -712,7 +711,7 @@ CREATE TABLE dbo."VW_Visits" (
     "Long" citext
 );
 
-CREATE TABLE dbo."VW_Visits_Dashboard" (
+CREATE TABLE "VW_Visits_Dashboard" (
     "User_Id" bigint,
     "bp_pareto_flag" citext,
     "Type" citext,
@@ -720,7 +719,7 @@ CREATE TABLE dbo."VW_Visits_Dashboard" (
     "FinalCount" integer
 );
 
-CREATE TABLE dbo."User_DashBoard" (
+CREATE TABLE "User_DashBoard" (
     "User_Id" bigint,
     "DB_Component" citext,
     "DB_Component_Type" citext,
@@ -728,7 +727,7 @@ CREATE TABLE dbo."User_DashBoard" (
     "Unit" citext
 );
 
-CREATE TABLE dbo."User_DashBoard_Details" (
+CREATE TABLE "User_DashBoard_Details" (
     "User_id" bigint,
     "bp_pareto_flag" citext,
     "etqrd_year" integer,
@@ -738,12 +737,12 @@ CREATE TABLE dbo."User_DashBoard_Details" (
     "etqrd_redeem" integer
 );
 
-CREATE TABLE dbo."veGetPinCode" (
+CREATE TABLE "veGetPinCode" (
     "Pincode" bigint NOT NULL,
     "Emp_Id" integer NOT NULL
 );
 
-CREATE TABLE dbo."sysdiagram" (
+CREATE TABLE "sysdiagram" (
     "name" citext,
     "principal_id" integer NOT NULL,
     "diagram_id" integer NOT NULL,
@@ -751,7 +750,7 @@ CREATE TABLE dbo."sysdiagram" (
     "definition" bytea
 );
 
-CREATE TABLE dbo."DemogFileDetail" (
+CREATE TABLE "DemogFileDetail" (
     "DemogID" numeric(18,0) NOT NULL,
     "RetailerID" citext,
     "FileName" citext,
@@ -763,7 +762,7 @@ CREATE TABLE dbo."DemogFileDetail" (
     "StatusUpdatedOn" timestamp
 );
 
-CREATE TABLE dbo."Push_SMS_Details" (
+CREATE TABLE "Push_SMS_Details" (
     "SMS_ID" numeric(18,0) NOT NULL,
     "ContactNo" citext,
     "SMS_Text" citext,
@@ -777,7 +776,7 @@ CREATE TABLE dbo."Push_SMS_Details" (
     "Category" citext
 );
 
-CREATE TABLE dbo."Ret_Temp_data" (
+CREATE TABLE "Ret_Temp_data" (
     "User_Id" bigint,
     "bp_id" citext,
     "bp_owner_name" citext,
@@ -805,7 +804,7 @@ CREATE TABLE dbo."Ret_Temp_data" (
     "bp_data_tobeverified_by" citext
 );
 
-CREATE TABLE dbo."VW_bp_collaterals_ProfileImage" (
+CREATE TABLE "VW_bp_collaterals_ProfileImage" (
     "record_id" integer NOT NULL,
     "coll_type" citext,
     "bp_id" citext,
@@ -813,13 +812,13 @@ CREATE TABLE dbo."VW_bp_collaterals_ProfileImage" (
     "CreatedOn" timestamp
 );
 
-CREATE TABLE dbo."VW_BP_Mapping_SalesEntry" (
+CREATE TABLE "VW_BP_Mapping_SalesEntry" (
     "bp_id" citext,
     "parent_bp_id" citext,
     "TerritoryCode" citext
 );
 
-CREATE TABLE dbo."VW_ThreeD_ContestRoundMaster" (
+CREATE TABLE "VW_ThreeD_ContestRoundMaster" (
     "Round_ID" integer NOT NULL,
     "Round_Name" citext,
     "StartDate" timestamp,
@@ -828,7 +827,7 @@ CREATE TABLE dbo."VW_ThreeD_ContestRoundMaster" (
     "RecordID" integer NOT NULL
 );
 
-CREATE TABLE dbo."VW_ThreeDContestQuestionMaster" (
+CREATE TABLE "VW_ThreeDContestQuestionMaster" (
     "RecordID" integer NOT NULL,
     "QuestionID" integer,
     "QuestionName" citext,
@@ -837,7 +836,7 @@ CREATE TABLE dbo."VW_ThreeDContestQuestionMaster" (
     "ProgramId" integer
 );
 
-CREATE TABLE dbo."VW_ThreeDContestResponse" (
+CREATE TABLE "VW_ThreeDContestResponse" (
     "RecordID" integer NOT NULL,
     "RetailerID" citext,
     "UserID" citext,
@@ -856,7 +855,7 @@ CREATE TABLE dbo."VW_ThreeDContestResponse" (
     "ProgramId" integer
 );
 
-CREATE TABLE dbo."VW_BP_RET_THREE_D_CONTEST" (
+CREATE TABLE "VW_BP_RET_THREE_D_CONTEST" (
     "User_Id" bigint,
     "bp_id" citext,
     "bp_owner_name" citext,
@@ -886,7 +885,7 @@ CREATE TABLE dbo."VW_BP_RET_THREE_D_CONTEST" (
     "ProgramId" integer
 );
 
-CREATE TABLE dbo."VW_PB_RetailerEnrollment_MobileApp" (
+CREATE TABLE "VW_PB_RetailerEnrollment_MobileApp" (
     "RecordID" bigint NOT NULL,
     "Retailer_ID" citext,
     "EnrollmentRequestXML" citext,
@@ -904,7 +903,7 @@ CREATE TABLE dbo."VW_PB_RetailerEnrollment_MobileApp" (
     "Channel" citext
 );
 
-CREATE TABLE dbo."VW_PB_RetailerEnrollmentForPBAccountBalance" (
+CREATE TABLE "VW_PB_RetailerEnrollmentForPBAccountBalance" (
     "RecordID" bigint NOT NULL,
     "Retailer_ID" citext,
     "EnrollmentRequestXML" citext,
@@ -922,7 +921,7 @@ CREATE TABLE dbo."VW_PB_RetailerEnrollmentForPBAccountBalance" (
     "Channel" citext
 );
 
-CREATE TABLE dbo."VW_PB_RetailerProfileUpdate" (
+CREATE TABLE "VW_PB_RetailerProfileUpdate" (
     "RecordID" bigint NOT NULL,
     "Retailer_ID" citext,
     "ProfileUpdateRequestXML" citext,
@@ -935,7 +934,7 @@ CREATE TABLE dbo."VW_PB_RetailerProfileUpdate" (
     "GroupID" uuid
 );
 
-CREATE TABLE dbo."VW_RC_Parivaar_RetailerIdentification" (
+CREATE TABLE "VW_RC_Parivaar_RetailerIdentification" (
     "ID" integer NOT NULL,
     "RC_RetailerId" citext,
     "Parivaar_RetailerId" citext,
@@ -955,7 +954,7 @@ CREATE TABLE dbo."VW_RC_Parivaar_RetailerIdentification" (
     "ModifiedByPortal" citext
 );
 
-CREATE TABLE dbo."VW_Retailer_Documents" (
+CREATE TABLE "VW_Retailer_Documents" (
     "Doc_Id" integer NOT NULL,
     "Verified_ID" integer NOT NULL,
     "Retailer_ID" citext,
@@ -966,7 +965,7 @@ CREATE TABLE dbo."VW_Retailer_Documents" (
     "Upload_Source" citext
 );
 
-CREATE TABLE dbo."VW_Retailer_LIQ_bakup" (
+CREATE TABLE "VW_Retailer_LIQ_bakup" (
     "Ret_ID" numeric(18,0) NOT NULL,
     "Retailer_id" citext,
     "New_To_RC" citext,
@@ -1054,7 +1053,7 @@ CREATE TABLE dbo."VW_Retailer_LIQ_bakup" (
     "TerritoryCode" citext
 );
 
-CREATE TABLE dbo."VW_Retailer_PB_ProfileUpdate_Mobile_Log_NotSentToPB" (
+CREATE TABLE "VW_Retailer_PB_ProfileUpdate_Mobile_Log_NotSentToPB" (
     "RecordID" integer NOT NULL,
     "Retailer_ID" citext,
     "Old_Primary_MobileNo" citext,
@@ -1064,7 +1063,7 @@ CREATE TABLE dbo."VW_Retailer_PB_ProfileUpdate_Mobile_Log_NotSentToPB" (
     "CreatedBy" citext
 );
 
-CREATE TABLE dbo."VW_RetailerPointsDetails" (
+CREATE TABLE "VW_RetailerPointsDetails" (
     "RecordID" numeric(18,0) NOT NULL,
     "RetailerID" citext,
     "Full_Name" citext,
@@ -1096,7 +1095,7 @@ CREATE TABLE dbo."VW_RetailerPointsDetails" (
     "Card_Status" citext
 );
 
-CREATE TABLE dbo."VW_Super_Distributor" (
+CREATE TABLE "VW_Super_Distributor" (
     "sd_id" citext,
     "sd_name" citext,
     "ContactPerson" citext,
@@ -1119,7 +1118,7 @@ CREATE TABLE dbo."VW_Super_Distributor" (
     "BillingReportEmailId" citext
 );
 
-CREATE TABLE dbo."VW_ThreeDContestRetailers" (
+CREATE TABLE "VW_ThreeDContestRetailers" (
     "User_Id" integer NOT NULL,
     "bp_id" citext,
     "bp_owner_name" citext,
@@ -1148,14 +1147,14 @@ CREATE TABLE dbo."VW_ThreeDContestRetailers" (
     "ProgramId" integer NOT NULL
 );
 
-CREATE TABLE dbo."VW_ThreeDContestSubTerrititory" (
+CREATE TABLE "VW_ThreeDContestSubTerrititory" (
     "RecordID" integer NOT NULL,
     "SubTerritoryCode" citext,
     "RecordStatus" boolean,
     "ProgramId" integer NOT NULL
 );
 
-CREATE TABLE dbo."VW_upld_CardDispatchDetail" (
+CREATE TABLE "VW_upld_CardDispatchDetail" (
     "Record_ID" numeric(18,0) NOT NULL,
     "SR_No" integer,
     "Retailer_id" citext,
@@ -1189,7 +1188,7 @@ CREATE TABLE dbo."VW_upld_CardDispatchDetail" (
     "DelDate_Calling" timestamp
 );
 
-CREATE TABLE dbo."WV_Users" (
+CREATE TABLE "WV_Users" (
     "Login_ID" numeric(18,0) NOT NULL,
     "Users_Id" citext,
     "User_Password" citext,
@@ -1202,7 +1201,7 @@ CREATE TABLE dbo."WV_Users" (
     "ModifiedOn" timestamp
 );
 
-CREATE TABLE dbo."VW_MarketingTools" (
+CREATE TABLE "VW_MarketingTools" (
     "Id" integer NOT NULL,
     "DocumentName" citext,
     "IsActive" boolean,
@@ -1216,7 +1215,7 @@ CREATE TABLE dbo."VW_MarketingTools" (
     "EndDate" timestamp
 );
 
-CREATE TABLE dbo."VW_SplashImages" (
+CREATE TABLE "VW_SplashImages" (
     "Id" integer NOT NULL,
     "Name" citext,
     "IsActive" boolean,
@@ -1227,7 +1226,7 @@ CREATE TABLE dbo."VW_SplashImages" (
     "ImageUrl" citext
 );
 
-CREATE TABLE dbo."VW_GetRootID" (
+CREATE TABLE "VW_GetRootID" (
     "Retailer_id" citext,
     "RootsID" citext,
     "CPRetailerID" citext,
@@ -1236,7 +1235,7 @@ CREATE TABLE dbo."VW_GetRootID" (
     "Date" timestamp
 );
 
-CREATE TABLE dbo."VW_Retailer_Volume" (
+CREATE TABLE "VW_Retailer_Volume" (
     "RecordID" integer NOT NULL,
     "Retailer_id" citext,
     "Volume_type" citext,
@@ -1248,7 +1247,7 @@ CREATE TABLE dbo."VW_Retailer_Volume" (
     "ModifiedOn" timestamp
 );
 
-CREATE TABLE dbo."VW_Pending_tasks_Retailer_Master" (
+CREATE TABLE "VW_Pending_tasks_Retailer_Master" (
     "Emp_ID" integer NOT NULL,
     "User_ID" bigint,
     "pt_Profile_approval" integer,
@@ -1260,7 +1259,7 @@ CREATE TABLE dbo."VW_Pending_tasks_Retailer_Master" (
     "pt_greetings" integer
 );
 
-CREATE TABLE dbo."VW_bp_collaterals" (
+CREATE TABLE "VW_bp_collaterals" (
     "record_id" integer NOT NULL,
     "bp_id" citext,
     "Coll_Channel" citext,
@@ -1275,7 +1274,7 @@ CREATE TABLE dbo."VW_bp_collaterals" (
     "ModifiedBy" citext
 );
 
-CREATE TABLE dbo."VW_CRMRetailer" (
+CREATE TABLE "VW_CRMRetailer" (
     "Ret_ID" numeric(18,0) NOT NULL,
     "Retailer_id" citext,
     "New_To_RC" citext,
@@ -1359,7 +1358,7 @@ CREATE TABLE dbo."VW_CRMRetailer" (
     "SEEDSubTerritoryCode" citext
 );
 
-CREATE TABLE dbo."VW_Retailer" (
+CREATE TABLE "VW_Retailer" (
     "Ret_ID" numeric(18,0) NOT NULL,
     "Retailer_id" citext,
     "New_To_RC" citext,
@@ -1429,7 +1428,7 @@ CREATE TABLE dbo."VW_Retailer" (
     "PioneerParivarRetailerID" citext
 );
 
-CREATE TABLE dbo."VW_DocumentDetails" (
+CREATE TABLE "VW_DocumentDetails" (
     "RecordID" numeric(18,0) NOT NULL,
     "Type" citext,
     "URL" citext,
@@ -1438,7 +1437,7 @@ CREATE TABLE dbo."VW_DocumentDetails" (
     "DocumentName" citext
 );
 
-CREATE TABLE dbo."VW_Retailer_CardPoints" (
+CREATE TABLE "VW_Retailer_CardPoints" (
     "RetailerID" citext NOT NULL,
     "CardNo" citext NOT NULL,
     "PrincipalClassifier" integer NOT NULL,
@@ -1446,7 +1445,7 @@ CREATE TABLE dbo."VW_Retailer_CardPoints" (
     "TableName" citext NOT NULL
 );
 
-CREATE TABLE dbo."WV_Notifications" (
+CREATE TABLE "WV_Notifications" (
     "User_ID" bigint NOT NULL,
     "Emp_Code" citext,
     "Notification_type" citext,
@@ -1454,7 +1453,7 @@ CREATE TABLE dbo."WV_Notifications" (
     "Notifications" citext
 );
 
-CREATE TABLE dbo."VW_Retailer_History" (
+CREATE TABLE "VW_Retailer_History" (
     "RecordID" numeric(18,0) NOT NULL,
     "Retailer_id" citext,
     "Firm_Name" citext,
@@ -1516,7 +1515,7 @@ CREATE TABLE dbo."VW_Retailer_History" (
     "UPI_ID_personal" citext
 );
 
-CREATE TABLE dbo."VW_upld_RetailerContributorType" (
+CREATE TABLE "VW_upld_RetailerContributorType" (
     "Record_ID" bigint NOT NULL,
     "Retailer_ID" citext,
     "Year" integer NOT NULL,
@@ -1528,7 +1527,7 @@ CREATE TABLE dbo."VW_upld_RetailerContributorType" (
     "CounterTagUpdatedThrough" citext
 );
 
-CREATE TABLE dbo."VW_BP_RET_DISPLAY_CONTEST" (
+CREATE TABLE "VW_BP_RET_DISPLAY_CONTEST" (
     "User_Id" bigint,
     "bp_id" citext,
     "bp_owner_name" citext,
@@ -1558,7 +1557,7 @@ CREATE TABLE dbo."VW_BP_RET_DISPLAY_CONTEST" (
     "ProgramId" integer
 );
 
-CREATE TABLE dbo."VW_Retailer_Points_V2" (
+CREATE TABLE "VW_Retailer_Points_V2" (
     "RetailerId" citext,
     "BalanceTill" citext,
     "RaltevioPoints" bigint,
@@ -1576,7 +1575,7 @@ CREATE TABLE dbo."VW_Retailer_Points_V2" (
     "Card_Status" citext
 );
 
-CREATE TABLE dbo."VW_Dist_Mapping_New" (
+CREATE TABLE "VW_Dist_Mapping_New" (
     "User_ID" citext,
     "bp_id" citext,
     "verified_till" citext,
@@ -1584,7 +1583,7 @@ CREATE TABLE dbo."VW_Dist_Mapping_New" (
     "TerritoryCode" integer NOT NULL
 );
 
-CREATE TABLE dbo."VW_Dist_Mapping_New_1" (
+CREATE TABLE "VW_Dist_Mapping_New_1" (
     "User_ID" citext,
     "bp_id" citext,
     "verified_till" citext,
@@ -1592,21 +1591,21 @@ CREATE TABLE dbo."VW_Dist_Mapping_New_1" (
     "TerritoryCode" integer NOT NULL
 );
 
-CREATE TABLE dbo."VW_Region" (
+CREATE TABLE "VW_Region" (
     "Region_Code" integer NOT NULL,
     "Region_Name" citext NOT NULL,
     "Zone_Code" integer NOT NULL,
     "State" citext
 );
 
-CREATE TABLE dbo."VW_Territory" (
+CREATE TABLE "VW_Territory" (
     "Territory_Code" integer NOT NULL,
     "Sales_Responsible_Code" integer NOT NULL,
     "Sales_Responsible_Name" citext,
     "Region_Code" integer NOT NULL
 );
 
-CREATE TABLE dbo."VW_Login_Master" (
+CREATE TABLE "VW_Login_Master" (
     "user_id" bigint,
     "emp_code" citext,
     "emp_name" citext,
@@ -1624,7 +1623,7 @@ CREATE TABLE dbo."VW_Login_Master" (
     "emp_Level_id" integer
 );
 
-CREATE TABLE dbo."VW_Product" (
+CREATE TABLE "VW_Product" (
     "prod_id" integer NOT NULL,
     "prod_name" citext,
     "Prod_company" citext,
@@ -1634,7 +1633,7 @@ CREATE TABLE dbo."VW_Product" (
     "TotalQty" numeric(18,2)
 );
 
-CREATE TABLE dbo."VW_Retailer_Sales" (
+CREATE TABLE "VW_Retailer_Sales" (
     "Retailer_Sales_ID" numeric(18,0) NOT NULL,
     "Dis_code" citext,
     "RetailerId" citext,
@@ -1651,7 +1650,7 @@ CREATE TABLE dbo."VW_Retailer_Sales" (
     "RecordStatus" boolean NOT NULL
 );
 
-CREATE TABLE dbo."VW_Sales_Detail" (
+CREATE TABLE "VW_Sales_Detail" (
     "User_ID" integer NOT NULL,
     "bp_id" citext,
     "parent_bp_id" citext,
@@ -1663,7 +1662,7 @@ CREATE TABLE dbo."VW_Sales_Detail" (
     "sd_revenue" integer NOT NULL
 );
 
-CREATE TABLE dbo."VW_Points" (
+CREATE TABLE "VW_Points" (
     "RecordID" numeric(18,0) NOT NULL,
     "bp_id" citext,
     "pts_as_on_date" date,
