@@ -71,6 +71,6 @@ nginx -c "$RUN/nginx.conf"
 
 # Wait until the site answers (the first request compiles and loads the application).
 for i in $(seq 1 90); do
-  if curl -s -o /dev/null -m 60 "http://127.0.0.1:$SITE_PORT/WebForm1.aspx"; then break; fi; sleep 1
+  if curl -sf -o /dev/null -m 60 "http://127.0.0.1:$SITE_PORT/WebForm1.aspx"; then break; fi; sleep 1
 done
 echo "http://127.0.0.1:$SITE_PORT/"
