@@ -39,7 +39,8 @@ JSON
 mono stubs/OutsideServices/bin/Debug/net48/OutsideServices.exe $STUB_PORT $SMTP_PORT "$RUN/secrets.json" "$RUN/stubdata" > "$RUN/stubs.log" 2>&1 &
 echo $! > "$RUN/stubs.pid"
 
-fastcgi-mono-server4 /applications=/:"$ROOT/003_TelteRex" /socket=tcp:127.0.0.1:$FCGI_PORT > "$RUN/fastcgi.log" 2>&1 &
+# Mono's fastcgi server ends on an exception it does not catch (e.g. a POST without a body): start it again.
+( while true; do fastcgi-mono-server4 /applications=/:"$ROOT/003_TelteRex" /socket=tcp:127.0.0.1:$FCGI_PORT; sleep 1; done ) > "$RUN/fastcgi.log" 2>&1 &
 echo $! > "$RUN/fastcgi.pid"
 
 cat > "$RUN/nginx.conf" <<CONF
@@ -63,6 +64,7 @@ http {
       fastcgi_param SCRIPT_FILENAME \$document_root\$fastcgi_script_name;
       fastcgi_param PATH_INFO "";
       fastcgi_pass 127.0.0.1:$FCGI_PORT;
+      fastcgi_read_timeout 300s;
     }
   }
 }
@@ -73,4 +75,6 @@ nginx -c "$RUN/nginx.conf"
 for i in $(seq 1 90); do
   if curl -sf -o /dev/null -m 60 "http://127.0.0.1:$SITE_PORT/WebForm1.aspx"; then break; fi; sleep 1
 done
+# A first sign-in loads the EF model, so that the first callers do not all wait for it at once.
+curl -s -o /dev/null -m 300 -H 'Content-Type: application/json' -d '{"UserName":"","Password":""}' "http://127.0.0.1:$SITE_PORT/LoginService.svc/Authenticate/"
 echo "http://127.0.0.1:$SITE_PORT/"

@@ -20,7 +20,9 @@ namespace SqlServerStandIn
 
         public StandInConnection() { Inner.StateChange += (s, e) => OnStateChange(e); }
 
-        public override string ConnectionString { get { return Inner.ConnectionString; } set { Inner.ConnectionString = value; } }
+        // Enlist=false: an ambient System.Transactions transaction (serializable) left Npgsql connections
+        // idle in transaction, seeing an old snapshot; SQL Server's code here never relies on enlisting.
+        public override string ConnectionString { get { return Inner.ConnectionString; } set { Inner.ConnectionString = value + ";Enlist=false"; } }
         public override string Database { get { return Inner.Database; } }
         public override string DataSource { get { return Inner.DataSource; } }
         public override string ServerVersion { get { return Inner.ServerVersion; } }
