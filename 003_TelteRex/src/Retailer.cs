@@ -1377,7 +1377,7 @@ namespace TelteRex
 
                 if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
                 {                    
-                    string tempFolder = HostingEnvironment.MapPath("~/RetailerDocuments/");
+                    string tempFolder = Path.Combine(HostingEnvironment.ApplicationPhysicalPath, "RetailerDocuments/"); // MapPath needs an HttpContext, which Mono gives no WCF operation
                     if (!Directory.Exists(tempFolder)) Directory.CreateDirectory(tempFolder);
 
                     string tempFilePath = Path.Combine(tempFolder, Path.GetFileName(base64File));

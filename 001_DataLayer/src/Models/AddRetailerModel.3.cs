@@ -124,7 +124,7 @@ namespace DataLayer.Models
                     string contentType = parser.ContentType;
                     byte[] contents = parser.FileContents;
                     ext = Path.GetExtension(filename);
-                    webRootPath = HostingEnvironment.MapPath("~/RetailerThreeDContest/");
+                    webRootPath = Path.Combine(HostingEnvironment.ApplicationPhysicalPath, "RetailerThreeDContest/"); // MapPath needs an HttpContext, which Mono gives no WCF operation
                     fileName = "/RetailerThreeDContest/";
                     fileName2 = Convert.ToString(RetailerID) + "_" + DateTime.Now.ToString("MMddyyyyhhmmssffftt");
                     webRootPath = ResolveUploadPath(webRootPath, fileName2 + ext);
@@ -236,7 +236,7 @@ namespace DataLayer.Models
                     fileName = fileName2 + ext;
 
                     // 1️⃣ Save locally first
-                    tempWebRootPath = HostingEnvironment.MapPath("~/RetailerDocumentTemp/");
+                    tempWebRootPath = Path.Combine(HostingEnvironment.ApplicationPhysicalPath, "RetailerDocumentTemp/"); // MapPath needs an HttpContext, which Mono gives no WCF operation
                     if (!Directory.Exists(tempWebRootPath))
                         Directory.CreateDirectory(tempWebRootPath);
                     string tempFilePath = ResolveUploadPath(tempWebRootPath, fileName);

@@ -78,16 +78,17 @@ namespace DataLayer.Models
         {
             try
             {
-                String _AbsoluteSourcePath = Path.GetFullPath(HostingEnvironment.MapPath("~/RetailerDocumentTemp/") + document);
-                String RetailerDocument_Destinationpath = Path.GetFullPath(HostingEnvironment.MapPath("~/RetailerDocuments/") + document);
+                // Folders from ApplicationPhysicalPath: MapPath needs an HttpContext, which Mono gives no WCF operation.
+                String _AbsoluteSourcePath = Path.GetFullPath(Path.Combine(HostingEnvironment.ApplicationPhysicalPath, "RetailerDocumentTemp/") + document);
+                String RetailerDocument_Destinationpath = Path.GetFullPath(Path.Combine(HostingEnvironment.ApplicationPhysicalPath, "RetailerDocuments/") + document);
                 // Remote folder path, built from the "Environment" app setting. This path is what
                 // gets stored in the database, not a local path.
                 string _Destinationpath = "ROOTS_RET_EMP_WCF/" + System.Configuration.ConfigurationManager.AppSettings["Environment"] + "/RetailerDocuments/" + document;
                 log.Info("SaveRetailerDocuments retailer :" + retailerID);
                 // GetFullPath has already resolved any ".." in the document name, so a name that
                 // climbs out of either folder is rejected here and nothing is uploaded or saved.
-                if (!IsWithinFolder(_AbsoluteSourcePath, HostingEnvironment.MapPath("~/RetailerDocumentTemp/"))
-                    || !IsWithinFolder(RetailerDocument_Destinationpath, HostingEnvironment.MapPath("~/RetailerDocuments/")))
+                if (!IsWithinFolder(_AbsoluteSourcePath, Path.Combine(HostingEnvironment.ApplicationPhysicalPath, "RetailerDocumentTemp/"))
+                    || !IsWithinFolder(RetailerDocument_Destinationpath, Path.Combine(HostingEnvironment.ApplicationPhysicalPath, "RetailerDocuments/")))
                 {
                     log.Info("SaveRetailerDocuments invalid document name for retailer : " + retailerID);
                     return;

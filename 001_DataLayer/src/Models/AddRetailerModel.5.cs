@@ -28,13 +28,13 @@ namespace DataLayer.Models
                     {
                         _List.annual_Turnover = result.annual_Turnover == null ? 0 : result.annual_Turnover;
                         _List.CreatedBy = result.CreatedBy;
-                        _List.CreatedOn = Convert.ToDateTime(result.CreatedOn).ToString("MM-dd-yyyy hh:MM tt");
+                        _List.CreatedOn = Convert.ToDateTime(result.CreatedOn).ToString("MM-dd-yyyy hh:mm tt");
                         _List.existing_Dist_Other_Company = result.existing_Dist_Other_Company;
                         _List.firm_Name = result.firm_Name;
                         _List.first_Name = result.first_Name;
                         _List.last_Name = result.last_Name;
                         _List.Modifiedby = Convert.ToString(result.Modifiedby);
-                        _List.ModifiedOn = result.ModifiedOn == null ? "" : Convert.ToDateTime(result.ModifiedOn).ToString("MM-dd-yyyy hh:MM tt");
+                        _List.ModifiedOn = result.ModifiedOn == null ? "" : Convert.ToDateTime(result.ModifiedOn).ToString("MM-dd-yyyy hh:mm tt");
                         _List.PAN_Number = result.PAN_Number;
                         _List.pesticide_Number = result.pesticide_Number;
                         _List.pesticideValidityDate = result.pesticideValidityDate == null ? "" : Convert.ToDateTime(result.pesticideValidityDate).ToString("MM-dd-yyyy");
@@ -307,7 +307,6 @@ namespace DataLayer.Models
             string privateKey = string.Empty;
             string PartnerAuthKey = string.Empty;
             string MerchantId = string.Empty;
-            string ReverseAuthKey = string.Empty;
             string TerminalId = string.Empty;
             string Channel = string.Empty;
             string Classification = string.Empty;
@@ -361,7 +360,7 @@ namespace DataLayer.Models
                                 _client.ResponseMessage = "Failed";
                                 valid = false;
                             }
-                            else { valid = true; }
+                            else { valid = record > 0; }
                         }
                         else if (pbres == null)
                         {
@@ -430,7 +429,7 @@ namespace DataLayer.Models
                                         using (var dcs = new RC_MobileEntities())
                                         {
                                             string txnInvoiceNumberReverse = "Lanvolix_" + DateTime.Now.ToString("ddMMyyyyHHmmss") + "r" + PBAPIConsumption.GetUniqueKey(5);
-                                            ReverseRetailerPointsFromPayback(point.Retailer_id, response, privateKey, ReverseAuthKey, txnInvoiceNumberReverse);
+                                            ReverseRetailerPointsFromPayback(point.Retailer_id, response, privateKey, PartnerAuthKey, txnInvoiceNumberReverse);
                                             dcs.USP_Insert_PB_PointsTransferDetails(point.Retailer_id, AuthNumber, Convert.ToInt32(PBPoints), "Reverse", Uid, point.Mode, 1, item.SD, item.LMID, item.LTID, TransferId, txnInvoiceNumberReverse, status);
                                         }
                                         RevertDedustedPoints(point.Retailer_id, ServiceNo, 1, TransferId);

@@ -134,8 +134,8 @@ namespace DataLayer.Models
             {
                 try
                 {
-                    string TempFolder = HostingEnvironment.MapPath("~/RetailerDocumentTemp/");
-                    string DocumentFolder = HostingEnvironment.MapPath("~/RetailerDocuments/");
+                    string TempFolder = Path.Combine(HostingEnvironment.ApplicationPhysicalPath, "RetailerDocumentTemp/"); // MapPath needs an HttpContext, which Mono gives no WCF operation
+                    string DocumentFolder = Path.Combine(HostingEnvironment.ApplicationPhysicalPath, "RetailerDocuments/");
                     // GetFullPath resolves any ".." in coll_url before the folder check, so the
                     // check sees the real target.
                     string FilePath = Path.GetFullPath(TempFolder + model.coll_url);

@@ -289,7 +289,7 @@ namespace DataLayer.Models
                     string ContentType = parser.ContentType;
                     byte[] data = parser.FileContents;
                     extension = Path.GetExtension(FileNames);
-                    filename = System.Web.Hosting.HostingEnvironment.MapPath("~/RetailerDocumentTemp/");
+                    filename = System.IO.Path.Combine(System.Web.Hosting.HostingEnvironment.ApplicationPhysicalPath, "RetailerDocumentTemp/"); // MapPath needs an HttpContext, which Mono gives no WCF operation
                     exportpath = "/RetailerDocumentTemp/";
                     exportdates = Convert.ToString(UserID) + DateTime.Now.ToString("MMddyyyyhhmmssffftt");
                     filename = filename + exportdates + extension;
@@ -558,8 +558,8 @@ namespace DataLayer.Models
 
         private void SaveDocuments(string Document, string RetailerID, string DocType)
         {
-            string tempFolder = System.Web.Hosting.HostingEnvironment.MapPath("~/RetailerDocumentTemp/");
-            string documentFolder = System.Web.Hosting.HostingEnvironment.MapPath("~/RetailerDocuments/");
+            string tempFolder = System.IO.Path.Combine(System.Web.Hosting.HostingEnvironment.ApplicationPhysicalPath, "RetailerDocumentTemp/"); // MapPath needs an HttpContext, which Mono gives no WCF operation
+            string documentFolder = System.IO.Path.Combine(System.Web.Hosting.HostingEnvironment.ApplicationPhysicalPath, "RetailerDocuments/");
             string sourcePath = System.IO.Path.GetFullPath(tempFolder + Document);
             string targetPath = System.IO.Path.GetFullPath(documentFolder + Document);
             string _Document = "/RetailerDocuments/" + Document;

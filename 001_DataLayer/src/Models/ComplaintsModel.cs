@@ -189,10 +189,10 @@ namespace DataLayer.Models
             ClientResponse<string> clientResponse = new ClientResponse<string>();
             try
             {
-                string smtpHost = "";
-                string userName = "";
-                string password = "";
-                string port = "";
+                string smtpHost = System.Configuration.ConfigurationManager.AppSettings["SmtpHost"];
+                string userName = System.Configuration.ConfigurationManager.AppSettings["SmtpUserName"];
+                string password = System.Configuration.ConfigurationManager.AppSettings["SmtpPassword"];
+                string port = System.Configuration.ConfigurationManager.AppSettings["SmtpPort"];
                 bool IsssLEnabled = false;
                 string fromEmailId = "admin@helpdesk.example";
                 string fromname = string.Empty;

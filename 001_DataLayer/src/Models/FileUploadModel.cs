@@ -17,16 +17,16 @@ namespace DataLayer.Models
             ClientResponse<string> _objResp = new ClientResponse<string>();
             try
             {
-                string imageRoot = EnsureTrailingSeparator(Path.GetFullPath(HostingEnvironment.MapPath("~/ProfileImage/")));
-                string userFolder = EnsureTrailingSeparator(Path.GetFullPath(HostingEnvironment.MapPath("~/ProfileImage/" + id + "/")));
-                string serverFilePath = Path.GetFullPath(HostingEnvironment.MapPath("~/ProfileImage/" + id + "/" + fileName));
+                string imageRoot = EnsureTrailingSeparator(Path.GetFullPath(Path.Combine(HostingEnvironment.ApplicationPhysicalPath, "ProfileImage/"))); // MapPath needs an HttpContext, which Mono gives no WCF operation
+                string userFolder = EnsureTrailingSeparator(Path.GetFullPath(Path.Combine(HostingEnvironment.ApplicationPhysicalPath, "ProfileImage/" + id + "/")));
+                string serverFilePath = Path.GetFullPath(Path.Combine(HostingEnvironment.ApplicationPhysicalPath, "ProfileImage/" + id + "/" + fileName));
                 if (!userFolder.StartsWith(imageRoot, StringComparison.OrdinalIgnoreCase)
                     || !serverFilePath.StartsWith(userFolder, StringComparison.OrdinalIgnoreCase)
                     || serverFilePath.Length == userFolder.Length)
                 {
                     throw new UnauthorizedAccessException("Invalid file path.");
                 }
-                string fileURL = Path.Combine(HostingEnvironment.ApplicationVirtualPath + "/ProfileImage/" + fileName);
+                string fileURL = Path.Combine(HostingEnvironment.ApplicationVirtualPath.TrimEnd('/') + "/ProfileImage/" + id + "/" + fileName);
                 if (!Directory.Exists(Path.GetDirectoryName(serverFilePath)))
                 {
                     Directory.CreateDirectory(Path.GetDirectoryName(serverFilePath));

@@ -38,7 +38,7 @@ namespace DataLayer.Models
 
                         _greeting.FirmName = item.FirmName;
                         _greeting.Address = item.Address;
-                        _greeting.ImageURl = item.MobileNumber;
+                        _greeting.MobileNumber = item.MobileNumber;
                         _greeting.RetailerName = item.RetailerName;
 
                         _greeting.ImageURl = _dbContext.VW_bp_collaterals_ProfileImage.Where(q => q.bp_id == item.bp_id && q.coll_type.ToUpper() == "RETAILERPROFILE")
@@ -92,6 +92,7 @@ namespace DataLayer.Models
                         string TxtMsg = ConfigurationManager.AppSettings["ROOTSUrl"].ToString() + "API/API.asmx/Push_SMS?API_UID=YOUR_API_UID&API_PWD=YOUR_API_PASSWORD&MobileNo=" + mobile + "&SMS_Text=" + Uri.EscapeDataString(_GM.Message ?? string.Empty) + "&User_ID=123";
                         HttpWebRequest myRequest = (HttpWebRequest)WebRequest.Create(TxtMsg);
                         HttpWebResponse myResponse = (HttpWebResponse)myRequest.GetResponse();
+                        myResponse.Close();
                         response.IsStatus = true;
                         response.ResponseCode = ResponseCode.Success;
                         response.ResponseMessage = "Greeting message has been send.";

@@ -56,7 +56,7 @@ namespace DataLayer.Models
                         }
                         else if(profAppr.Type.ToUpper()==ProfileApprovalEnum.NPA.ToString())
                         {
-                            profApproval.CallCenterChanges.Add(profAppr);
+                            profApproval.NewProfileApproval.Add(profAppr);
                         }
                     }
                 }

@@ -207,7 +207,7 @@ namespace DataLayer.Models
                     objClientResponse.ResponseMessage = "Invalid file type";
                     return objClientResponse;
                 }
-                string filePath = HostingEnvironment.MapPath("~/ProfileImage/");
+                string filePath = Path.Combine(HostingEnvironment.ApplicationPhysicalPath, "ProfileImage/"); // MapPath needs an HttpContext, which Mono gives no WCF operation
                 string RootFilepath = "/ProfileImage/";
 
                 // determine number of files in current directory

@@ -280,7 +280,7 @@ namespace DataLayer.Models
                                     EntryDate = Convert.ToDateTime(item.Date);
                                 ToDate = new DateTime(EntryDate.Value.Year, EntryDate.Value.Month, 1);
 
-                                context.USP_SaveRetailerSales(item.Retailer_Sales_ID, item.Dis_code, item.RetailerId, ToDate, item.ProductId, item.InputQty, item.ScanQty, item.TotalQty, lstrclogin, lstrclogin);
+                                context.USP_SaveRetailerSales(item.Retailer_Sales_ID, item.Dis_code, item.RetailerId, ToDate, item.ProductId, item.TotalQty, item.ScanQty, item.InputQty, lstrclogin, lstrclogin);
                             }
                         }
 

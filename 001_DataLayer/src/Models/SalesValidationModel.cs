@@ -738,18 +738,18 @@ namespace DataLayer.Models
                         int previousYearSales;
                         using (RC_MobileEntities db = new RC_MobileEntities())
                         {
-                            var monthList = db.USP_SelectVerifiedMonth_V1(_SV.DistributorID, Convert.ToDateTime(date).Year.ToString());
+                            var monthList = db.USP_SelectVerifiedMonth_V1(_SV.DistributorID, (Convert.ToDateTime(date).Year - 1).ToString());
                             foreach (var item in monthList)
                             {
                                 month = item.Month;
                             }
                             previousYearSales = db.USP_TotalRetailerSales(_SV.DistributorID, (Convert.ToDateTime(date).Year - 1).ToString());
                         }
-                        // A current-year validation is refused while the month returned for that
-                        // year is not 12 and the distributor had retailer sales in the previous
-                        // year. The month is the last row of USP_SelectVerifiedMonth_V1, or 0 when
-                        // it returns none. The response is still Success; the reason is carried in
-                        // Response.
+                        // A current-year validation is refused while the previous year is not
+                        // validated till month 12 and the distributor had retailer sales in that
+                        // year. The month is the last row of USP_SelectVerifiedMonth_V1 for the
+                        // previous year, or 0 when it returns none. The response is still Success;
+                        // the reason is carried in Response.
                         if (month != 12 && Convert.ToDateTime(date).Year == DateTime.Now.Year && previousYearSales > 0)
                         {
                             log.Info($"Method-AddSalesValidation Distributor {_SV.DistributorID} Sales validation not completed for previous year till DEC");

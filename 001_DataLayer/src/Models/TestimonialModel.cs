@@ -27,7 +27,7 @@ namespace DataLayer.Models
                     if (!MimeMapping.GetMimeMapping("image" + extention).StartsWith("image/", System.StringComparison.OrdinalIgnoreCase))
                         throw new InvalidDataException("Unsupported image type");
 
-                    path = HostingEnvironment.MapPath("~/Testimonials/");
+                    path = Path.Combine(HostingEnvironment.ApplicationPhysicalPath, "Testimonials/"); // MapPath needs an HttpContext, which Mono gives no WCF operation
                     ImageUrl = "/Testimonials/";
                     int FileName = Directory.GetFiles(path).Length + 1;
                     path = path + FileName.ToString() + extention;

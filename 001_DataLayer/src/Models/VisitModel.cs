@@ -75,6 +75,7 @@ namespace DataLayer.Models
 
                 using (RC_MobileEntities care_mobile = new RC_MobileEntities())
                 {
+                    care_mobile.USP_UpdateVisit(_VE.Visit_id, _VE.VisitChannel, _VE.user_ID, _VE.RetailerID, VisitPlanDate, _VE.VisitRatingRaltevio, _VE.VisitRatingRaltevioMKT, _VE.OrderValue, VisitActualDate, VisitReschDate, _VE.ModifiedBy, _VE.VisitStatus);
                 }
                 clsCR.IsStatus = true;
                 clsCR.Response = "Update Success";
