@@ -149,7 +149,15 @@ namespace TelteRex.Tests
             Site.Sql("insert into \"VW_Dist_Sales_Detail\" values (@p0, 'D1', @p1, 'JAN', 'Sales', @p2, 1, 100), (@p0, 'D1', @p1, 'FEB', 'SALES', @p2 + 1, 1, 50), (@p0, 'D1', @p1, 'JAN', 'NAV', @p2, 1, 70), " +
                      "(@p0, 'D1', @p1 - 1, 'JAN', 'SALES', @p2, 1, 1000), (@p3, 'D1', @p1, 'JAN', 'SALES', @p2, 1, 1000)", user.Id, year, n, other.Id);
 
+            // The dashboard also clears temporary retailer documents older than RetailerDocumentTempDelete (-2 days).
+            string temp = System.IO.Path.GetFullPath("../../../../../003_TelteRex/RetailerDocumentTemp/"), stale = temp + "old" + n + ".png", fresh = temp + "new" + n + ".png";
+            System.IO.File.WriteAllText(stale, "x");
+            System.IO.File.WriteAllText(fresh, "x");
+            System.IO.File.SetLastWriteTime(stale, DateTime.Now.AddDays(-5));
             var board = Site.Get("DashboardDetails.svc/GetDashBoardDetail/?user_id=" + user.Id, user)["response"];
+            Assert.False(System.IO.File.Exists(stale));
+            Assert.True(System.IO.File.Exists(fresh));
+            System.IO.File.Delete(fresh);
             Assert.Equal(year, (int)board["_ETQRList"][0]["etqrd_year"]);
             Assert.Equal(8, (int)board["_ETQRList"][0]["_ETQRbp_pareto_flag"]["_ETQRT20"]["etqrd_trans"]);
             Assert.Equal(5, (int)board["_ETQRList"][1]["_ETQRbp_pareto_flag"]["_ETQRB80"]["etqrd_enroll"]);

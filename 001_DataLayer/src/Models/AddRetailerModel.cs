@@ -623,7 +623,7 @@ namespace DataLayer.Models
         public void deletefilesFromTempRetailerDocument()
         {
             string FolderName;
-            FolderName = System.IO.Path.GetFullPath(System.Web.Hosting.HostingEnvironment.MapPath("~/RetailerDocumentTemp/"));
+            FolderName = System.IO.Path.GetFullPath(System.IO.Path.Combine(System.Web.Hosting.HostingEnvironment.ApplicationPhysicalPath, "RetailerDocumentTemp/")); // MapPath needs an HttpContext, which Mono gives no WCF operation
             string[] filePaths = Directory.GetFiles(FolderName);
             int RetailerDocumentTempDelete = Convert.ToInt32(ConfigurationManager.AppSettings["RetailerDocumentTempDelete"]);
             foreach (string filePath in filePaths)
