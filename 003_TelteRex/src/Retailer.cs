@@ -23,7 +23,7 @@ namespace TelteRex
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
             ClientResponse<List<RetailerEntity>> CR = new ClientResponse<List<RetailerEntity>>();
 
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
 
                 CR = Retailer.GetRetailerDetails(UserID, PageIndex);
@@ -43,7 +43,7 @@ namespace TelteRex
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
             ClientResponse<string> CR = new ClientResponse<string>();
 
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
 
                 CR = RetailerM.AddUpdateRetailer(_AE);
@@ -63,7 +63,7 @@ namespace TelteRex
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
             ClientResponse<string> CR = new ClientResponse<string>();
 
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
 
                 CR = RetailerM.UpdateRetailer(_AE);
@@ -83,7 +83,7 @@ namespace TelteRex
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
             ClientResponse<AddRetailerEntity> CR = new ClientResponse<AddRetailerEntity>();
 
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
 
                 CR = RetailerM.GetRetailerData(RetailerID);
@@ -104,7 +104,7 @@ namespace TelteRex
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
             ClientResponse<List<DocumentEntity>> CR = new ClientResponse<List<DocumentEntity>>();
 
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
 
                 CR = RetailerM.GetRetailerDocument(RetailerID);
@@ -125,7 +125,7 @@ namespace TelteRex
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
             ClientResponse<string> CR = new ClientResponse<string>();
 
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
 
                 CR =RetailerM.UploadDocuments(UserID, Image);
@@ -147,7 +147,7 @@ namespace TelteRex
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
             ClientResponse<DropDownEntity> CR = new ClientResponse<DropDownEntity>();
 
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
 
                 CR = RetailerM.GetDropDownList();
@@ -166,7 +166,7 @@ namespace TelteRex
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
             ClientResponse<PinCodeEntity> CR = new ClientResponse<PinCodeEntity>();
 
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
 
                 CR = RetailerM.GetPincodeData(pincode, User_ID);
@@ -185,7 +185,7 @@ namespace TelteRex
             AddRetailerModel RetailerM = new AddRetailerModel();
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
             ClientResponse<string> CR= new ClientResponse<string>();
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
 
                 CR = RetailerM.IsRetailerMobileExist(MobileNo);
@@ -204,7 +204,7 @@ namespace TelteRex
             AddRetailerModel RetailerM = new AddRetailerModel();
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
             ClientResponse<string> CR = new ClientResponse<string>();
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
 
                 CR = RetailerM.IsPesticideNumberExist(pesticideNumber);
@@ -238,7 +238,7 @@ namespace TelteRex
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
             ClientResponse<List<RetailerDetails>> CR = new ClientResponse<List<RetailerDetails>>();
 
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
                 RetailerDetails _U = new RetailerDetails();
                 CR = RetailerM.GetSpecificRetailer(UserId);
@@ -256,7 +256,7 @@ namespace TelteRex
             AddRetailerTagging TaggingModel = new AddRetailerTagging();
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
             ClientResponse<string> CR = new ClientResponse<string>();
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
 
                 CR = TaggingModel.AddRetailerTaggingHere(_AE);
@@ -276,7 +276,7 @@ namespace TelteRex
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
             ClientResponse<List<RetailerContributorTag>> CR = new ClientResponse<List<RetailerContributorTag>>();
 
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
 
                CR = RetailerM.GetRetailerForContributorTag(UserId);
@@ -295,7 +295,7 @@ namespace TelteRex
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
             ClientResponse<string> CR = new ClientResponse<string>();
             UpdateRetailerLocation _UL=new UpdateRetailerLocation ();
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
 
                 CR = _UL.updateTagLocationOfRetailer(clsTagLocationOfRetailer);
@@ -315,7 +315,7 @@ namespace TelteRex
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
             ClientResponse<List<RetailerEntity>> CR = new ClientResponse<List<RetailerEntity>>();
 
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
 
                 CR = Retailer.GetRetailerDetailsSeach(UserID, SearchFilter, PageIndex);
@@ -336,7 +336,7 @@ namespace TelteRex
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
             ClientResponse<List<PinCodeDetails>> CR = new ClientResponse<List<PinCodeDetails>>();
 
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
                 CR = RetailerM.GetPinCode(UserId);
             }
@@ -356,7 +356,7 @@ namespace TelteRex
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
             ClientResponse<RetailerDetailsForPioneerList> CR = new ClientResponse<RetailerDetailsForPioneerList>();
 
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
                 CR = RetailerM.GetRetailerDetails(type, MobileNo);
             }
@@ -375,7 +375,7 @@ namespace TelteRex
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
             ClientResponse<CheckPANCardNoList> CR = new ClientResponse<CheckPANCardNoList>();
 
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
                 CR = RetailerM.CheckPANCardNo(PANCardNo);
             }
@@ -394,7 +394,7 @@ namespace TelteRex
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
             ClientResponse<AuthenticateRetailer> CR = new ClientResponse<AuthenticateRetailer>();
 
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
                 CR = RetailerM.RetailerAuthentication(MobileNo);
             }
@@ -412,7 +412,7 @@ namespace TelteRex
             RetailerModel Retailer = new RetailerModel();
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
             ClientResponse<List<DurationThreeDContestEntity>> CR = new ClientResponse<List<DurationThreeDContestEntity>>();
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
 
                 CR = Retailer.GetDurationThreeDContest();
@@ -431,7 +431,7 @@ namespace TelteRex
             RetailerModel Retailer = new RetailerModel();
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
             ClientResponse<List<QuestionThreeDContestEntity>> CR = new ClientResponse<List<QuestionThreeDContestEntity>>();
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
 
                 CR = Retailer.GetQuestionThreeDContest(ProgramId);
@@ -450,7 +450,7 @@ namespace TelteRex
             RetailerModel Retailer = new RetailerModel();
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
             ClientResponse<List<ResponseThreeDContestEntity>> CR = new ClientResponse<List<ResponseThreeDContestEntity>>();
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
 
                 CR = Retailer.GetResponseThreeDContest(UserID);
@@ -469,7 +469,7 @@ namespace TelteRex
             RoundCalculatedPointsModel Retailer = new RoundCalculatedPointsModel();
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
             ClientResponse<List<RoundCalculatedPointsEntity>> CR = new ClientResponse<List<RoundCalculatedPointsEntity>>();
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
 
                 CR = Retailer.GetRoundCalculatedPointsList(Retailer_Id, ProgramId);
@@ -487,7 +487,7 @@ namespace TelteRex
             RetailerModel Retailer = new RetailerModel();
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
             ClientResponse<decimal> CR = new ClientResponse<decimal>();
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
 
                 CR = Retailer.InsertResponseThreeDContest(model);
@@ -507,7 +507,7 @@ namespace TelteRex
             AddRetailerModel RetailerM = new AddRetailerModel();
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
             ClientResponse<string> CR = new ClientResponse<string>();
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
                 CR = RetailerM.UploadDocumentThreeDContest(RetailerID, Image);
             }
@@ -524,7 +524,7 @@ namespace TelteRex
             RetailerModel Retailer = new RetailerModel();
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
             ClientResponse<List<GetSIOThreeDContestEnableStatus>> CR = new ClientResponse<List<GetSIOThreeDContestEnableStatus>>();
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
 
                 CR = Retailer.GetSIOThreeDContestEnable(UserID);
@@ -543,7 +543,7 @@ namespace TelteRex
             RetailerModel Retailer = new RetailerModel();
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
             ClientResponse<List<RootsEntity>> CR = new ClientResponse<List<RootsEntity>>();
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
 
                 CR = Retailer.GetRootID(fromDate, toDate);
@@ -563,7 +563,7 @@ namespace TelteRex
             RetailerModel Retailer = new RetailerModel();
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
             ClientResponse<RetailerMasterCheckMobile> CR = new ClientResponse<RetailerMasterCheckMobile>();
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
                 CR = Retailer.CheckRetailerMasterMobileExists(mobile);
             }
@@ -581,7 +581,7 @@ namespace TelteRex
             RetailerModel Retailer = new RetailerModel();
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
             ClientResponse<string> CR = new ClientResponse<string>();
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
                 CR = Retailer.CheckPincodeExists(pincode);
             }
@@ -599,7 +599,7 @@ namespace TelteRex
 
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
             ClientResponse<RetailerDocDetails> CR = new ClientResponse<RetailerDocDetails>();
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
                 CR = new AddRetailerModel().UploadRetailerDocuments(mobile, docType, image); 
             }
@@ -616,7 +616,7 @@ namespace TelteRex
             RetailerModel Retailer = new RetailerModel();
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
             ClientResponse<List<GovernmentProof>> CR = new ClientResponse<List<GovernmentProof>>();
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
                 CR = Retailer.GetGovernmentProof();
             }
@@ -633,7 +633,7 @@ namespace TelteRex
             RetailerModel Retailer = new RetailerModel();
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
             ClientResponse<List<RetailerStatus>> CR = new ClientResponse<List<RetailerStatus>>();
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
 
                 CR = Retailer.GetRetailerStatusForApproval(code);
@@ -652,7 +652,7 @@ namespace TelteRex
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
             ClientResponse<string> CR = new ClientResponse<string>();
 
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
 
                 CR = RetailerM.AddUpdateRetailerMaster(_AE);
@@ -671,7 +671,7 @@ namespace TelteRex
             RetailerModel Retailer = new RetailerModel();
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
             ClientResponse<bool> CR = new ClientResponse<bool>();
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
 
                 CR = Retailer.UpdateProfileVerificationDetails(updateRetailerProfile);
@@ -690,7 +690,7 @@ namespace TelteRex
             RetailerModel Retailer = new RetailerModel();
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
             ClientResponse<List<RetailerMasterROOTID>> CR = new ClientResponse<List<RetailerMasterROOTID>>();
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
 
                 CR = Retailer.GetRetailerInfoByMobileNumber(PrimaryMobileNumber);
@@ -710,7 +710,7 @@ namespace TelteRex
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
             ClientResponse<RetailerMasterDetails> CR = new ClientResponse<RetailerMasterDetails>();
 
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
 
                 CR = RetailerM.GetRetailerMasterDetails(RetailerID);
@@ -730,7 +730,7 @@ namespace TelteRex
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
             ClientResponse<AppFields> CR = new ClientResponse<AppFields>();
 
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
 
                 CR = RetailerM.GetAppFields();
@@ -750,7 +750,7 @@ namespace TelteRex
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
             ClientResponse<RetailerDocumentUnique> CR = new ClientResponse<RetailerDocumentUnique>();
 
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
 
                 CR = RetailerM.CheckRetailerDocumentUnique(fieldType, fieldValue);
@@ -770,7 +770,7 @@ namespace TelteRex
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
             ClientResponse<string> CR = new ClientResponse<string>();
 
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
          
                    CR = RetailerM.PreferredDistributorChangeRequest(PreDistRequest);
@@ -789,7 +789,7 @@ namespace TelteRex
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
             ClientResponse<string> CR = new ClientResponse<string>();
 
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
 
                 CR = RetailerM.CancleRetailerMasterRequest(RetailerID);
@@ -808,7 +808,7 @@ namespace TelteRex
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
             ClientResponse<Response> CR = new ClientResponse<Response>();
 
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
                 if(Utility.AuthenticateUserLogin(WebOperationContext.Current.IncomingRequest))
                 {
@@ -833,7 +833,7 @@ namespace TelteRex
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
             ClientResponse<Data> CR = new ClientResponse<Data>();
 
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
                 if (Utility.AuthenticateUserLogin(WebOperationContext.Current.IncomingRequest))
                 {
@@ -858,7 +858,7 @@ namespace TelteRex
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
             ClientResponse<USP_GetRetailerAcreNextEnableStatus_Result> CR = new ClientResponse<USP_GetRetailerAcreNextEnableStatus_Result>();
 
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
                 if (Utility.AuthenticateUserLogin(WebOperationContext.Current.IncomingRequest))
                 {
@@ -883,7 +883,7 @@ namespace TelteRex
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
             ClientResponse<List<AcreProduct>> CR = new ClientResponse<List<AcreProduct>>();
 
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
                 if (Utility.AuthenticateUserLogin(WebOperationContext.Current.IncomingRequest))
                 {
@@ -908,7 +908,7 @@ namespace TelteRex
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
             ClientResponse<List<QuizDetails>> CR = new ClientResponse<List<QuizDetails>>();
 
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
                 if (Utility.AuthenticateUserLogin(WebOperationContext.Current.IncomingRequest))
                 {
@@ -932,7 +932,7 @@ namespace TelteRex
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
             ClientResponse<List<QuizAuthenticate>> CR = new ClientResponse<List<QuizAuthenticate>>();
 
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
                 if (Utility.AuthenticateUserLogin(WebOperationContext.Current.IncomingRequest))
                 {
@@ -956,7 +956,7 @@ namespace TelteRex
         {
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
             ClientResponse<QuizResponse> CR = new ClientResponse<QuizResponse>();
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
                 if (Utility.AuthenticateUserLogin(WebOperationContext.Current.IncomingRequest))
                 {
@@ -980,7 +980,7 @@ namespace TelteRex
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
             ClientResponse<List<SubTerritoryByPincode>> CR = new ClientResponse<List<SubTerritoryByPincode>>();
 
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
                 CR = new RetailerModel().GetSubTerritoryByPincode(PinCode);
 
@@ -996,7 +996,7 @@ namespace TelteRex
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
             ClientResponse<List<DistributorList>> CR = new ClientResponse<List<DistributorList>>();
 
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
                 CR = new RetailerModel().GetDistributorListBySubTerritoryCode(SubTerritoryCode);
 
@@ -1015,7 +1015,7 @@ namespace TelteRex
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
             ClientResponse<List<RetailerEntity>> CR = new ClientResponse<List<RetailerEntity>>();
 
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
 
                 CR = Retailer.GetRetailerDetailsThreeDContest(UserID, PageIndex, ProgramId);
@@ -1035,7 +1035,7 @@ namespace TelteRex
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
             ClientResponse<List<RetailerEntity>> CR = new ClientResponse<List<RetailerEntity>>();
 
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
 
                 CR = Retailer.GetRetailerDetailsSeachThreeDContest(UserID, SearchFilter, PageIndex, ProgramId);
@@ -1055,7 +1055,7 @@ namespace TelteRex
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
             ClientResponse<string> CR = new ClientResponse<string>();
 
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
 
                 CR = RetailerM.UpdateRetailerWhatsApp(_AE);
@@ -1074,7 +1074,7 @@ namespace TelteRex
             AddRetailerModel RetailerM = new AddRetailerModel();
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
             ClientResponse<string> CR = new ClientResponse<string>();
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
 
                 CR = RetailerM.TransferPointToPayback(point);
@@ -1093,7 +1093,7 @@ namespace TelteRex
             AddRetailerModel RetailerM = new AddRetailerModel();
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
             ClientResponse<string> CR = new ClientResponse<string>();
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
 
                 CR = RetailerM.TransferPointsToZillion(point);
@@ -1112,7 +1112,7 @@ namespace TelteRex
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
             ClientResponse<string> CR = new ClientResponse<string>();
 
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
 
                 CR = RetailerM.GetDocumentUrl(Type);
@@ -1132,7 +1132,7 @@ namespace TelteRex
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
             ClientResponse<CheckGooglePayUPIEntity> CR = new ClientResponse<CheckGooglePayUPIEntity>();
 
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
               
                 CR = RetailerM.CheckGooglePayUPI(Retailer_ID,ValueType,Value);
@@ -1151,7 +1151,7 @@ namespace TelteRex
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(System.ServiceModel.Web.WebOperationContext.Current.IncomingRequest);
             ClientResponse<List<CPBusinessEntity>> CR = new ClientResponse<List<CPBusinessEntity>>();
 
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
                 CR = RetailerM.GetCPBusinessPieChartDetails(Retailer_ID, Year);
             }
@@ -1170,7 +1170,7 @@ namespace TelteRex
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(System.ServiceModel.Web.WebOperationContext.Current.IncomingRequest);
             ClientResponse<CPBusinessBarChartEntity> CR = new ClientResponse<CPBusinessBarChartEntity>();
 
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
                 CR = RetailerM.GetCPBusinessBarChartDetails(Retailer_ID, Year,GroupName);
             }
@@ -1188,7 +1188,7 @@ namespace TelteRex
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(System.ServiceModel.Web.WebOperationContext.Current.IncomingRequest);
             ClientResponse<List<int?>> CR = new ClientResponse<List<int?>>();
 
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
                 CR = RetailerM.GetYearCPDashboard();
             }
@@ -1206,7 +1206,7 @@ namespace TelteRex
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(System.ServiceModel.Web.WebOperationContext.Current.IncomingRequest);
             ClientResponse<string> CR = new ClientResponse<string>();
 
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
                 CR = RetailerM.RetailAuditRetailerEnrollment(RetailAuditEnrollment);
             }
@@ -1225,7 +1225,7 @@ namespace TelteRex
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(System.ServiceModel.Web.WebOperationContext.Current.IncomingRequest);
             ClientResponse<PanCardStatus> CR = new ClientResponse<PanCardStatus>();
 
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
                 CR = RetailerM.CheckRetailerDOBValid(retailerId);
             }
@@ -1243,7 +1243,7 @@ namespace TelteRex
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(System.ServiceModel.Web.WebOperationContext.Current.IncomingRequest);
             ClientResponse<MyPenDetails> CR = new ClientResponse<MyPenDetails>();
 
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
                 CR = RetailerM.MyPanCardDetails(retailerId);
             }
@@ -1261,7 +1261,7 @@ namespace TelteRex
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(System.ServiceModel.Web.WebOperationContext.Current.IncomingRequest);
             ClientResponse<string> CR = new ClientResponse<string>();
 
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
                 CR = RetailerM.UpdateDOBRetailerMaster(model);
             }
@@ -1279,7 +1279,7 @@ namespace TelteRex
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(System.ServiceModel.Web.WebOperationContext.Current.IncomingRequest);
             ClientResponse<List<string>> CR = new ClientResponse<List<string>>();
 
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
                 CR = RetailerM.GetStateNameFarmerDataCollection(retailerId);
             }
@@ -1296,7 +1296,7 @@ namespace TelteRex
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(System.ServiceModel.Web.WebOperationContext.Current.IncomingRequest);
             ClientResponse<string> CR = new ClientResponse<string>();
 
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
                 CR = RetailerM.AddUpdateFarmerDetails(farmerDetails);
             }
@@ -1313,7 +1313,7 @@ namespace TelteRex
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(System.ServiceModel.Web.WebOperationContext.Current.IncomingRequest);
             ClientResponse<CEPDashboard> CR = new ClientResponse<CEPDashboard>();
 
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
                 CR = RetailerM.GetCEPDashboard(retailerId);
             }
@@ -1332,7 +1332,7 @@ namespace TelteRex
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
             ClientResponse<RetailerContestEntity> CR = new ClientResponse<RetailerContestEntity>();
 
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
                 CR = Retailer.GetRetailerDisplayContest(RetailerId);
 
@@ -1351,7 +1351,7 @@ namespace TelteRex
             RetailerModel Retailer = new RetailerModel();
             ClientResponse<UserEntity> _UE = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
             ClientResponse<string> CR = new ClientResponse<string>();
-            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+            if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
 
                 CR = Retailer.InsertResponseDisplayContest(model);
@@ -1375,7 +1375,7 @@ namespace TelteRex
                 string base64File = request?.FileName;
                 string content = request?.Base64File;
 
-                if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.SuccessFul)
+                if (_UE != null && _UE.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
                 {                    
                     string tempFolder = Path.Combine(HostingEnvironment.ApplicationPhysicalPath, "RetailerDocuments/"); // MapPath needs an HttpContext, which Mono gives no WCF operation
                     if (!Directory.Exists(tempFolder)) Directory.CreateDirectory(tempFolder);
@@ -1404,7 +1404,7 @@ namespace TelteRex
                     CR.ResponseMessage = "Success";
                     CR.Response = base64File;
                     CR.IsStatus = true;
-                    CR.ResponseCode = RalteVio.Entities.Enums.ResponseCode.SuccessFul;
+                    CR.ResponseCode = RalteVio.Entities.Enums.ResponseCode.Success;
                 }
                 else
                 {

@@ -51,7 +51,9 @@ namespace TelteRex.Tests
         {
             var user = new TestUser();
             string mobile = (7000000000L + Site.Unique()).ToString();
-            var doc = Upload(R + "UploadRetailerDocuments/?mobile=" + mobile + "&docType=2", user, "pan.png")["response"];
+            var uploaded = Upload(R + "UploadRetailerDocuments/?mobile=" + mobile + "&docType=2", user, "pan.png");
+            Assert.Equal("Success", (string)uploaded["message"]);
+            var doc = uploaded["response"];
             string name = (string)doc["FileName"];
             Assert.StartsWith(mobile + "_2_", name);
             Assert.Equal(Png, File.ReadAllBytes(IagFile(name)));

@@ -116,13 +116,13 @@ namespace DataLayer.Models
                 }
                 clientResponse.IsStatus = true;
                 clientResponse.Response = complaintsEntity;
-                clientResponse.ResponseCode = ResponseCode.SUCCESS;
+                clientResponse.ResponseCode = ResponseCode.Success;
                 clientResponse.ResponseMessage = "Success";
             }
             catch (Exception ex)
             {
                 clientResponse.IsStatus = false;
-                clientResponse.ResponseCode = ResponseCode.ERROR;
+                clientResponse.ResponseCode = ResponseCode.Error;
                 clientResponse.ResponseMessage = ex.ToString();
                 clientResponse.Response = null;
             }
@@ -171,13 +171,13 @@ namespace DataLayer.Models
                 }
                 clientResponse.IsStatus = true;
                 clientResponse.Response = complaintDetailListEntity;
-                clientResponse.ResponseCode = ResponseCode.SUCCESS;
+                clientResponse.ResponseCode = ResponseCode.Success;
                 clientResponse.ResponseMessage = "Success";
             }
             catch (Exception ex)
             {
                 clientResponse.IsStatus = false;
-                clientResponse.ResponseCode = ResponseCode.ERROR;
+                clientResponse.ResponseCode = ResponseCode.Error;
                 clientResponse.ResponseMessage = ex.ToString();
                 clientResponse.Response = null;
             }
@@ -228,13 +228,13 @@ namespace DataLayer.Models
                 }
                 clientResponse.IsStatus = true;
                 clientResponse.Response = "Mail Send Sucessfully.";
-                clientResponse.ResponseCode = ResponseCode.SUCCESS;
+                clientResponse.ResponseCode = ResponseCode.Success;
                 clientResponse.ResponseMessage = "Success";
             }
             catch (Exception ex)
             {
                 clientResponse.IsStatus = false;
-                clientResponse.ResponseCode = ResponseCode.ERROR;
+                clientResponse.ResponseCode = ResponseCode.Error;
                 clientResponse.ResponseMessage = ex.ToString();
                 clientResponse.Response = null;
             }

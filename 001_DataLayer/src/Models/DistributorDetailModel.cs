@@ -320,7 +320,7 @@ namespace DataLayer.Models
 
                     response.IsStatus = true;
                     response.Response = Response;
-                    response.ResponseCode = ResponseCode.Sucess;
+                    response.ResponseCode = ResponseCode.Success;
                     response.ResponseMessage = "Success";
 
                 }

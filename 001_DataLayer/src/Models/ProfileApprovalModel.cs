@@ -64,13 +64,13 @@ namespace DataLayer.Models
 
                 CR.IsStatus = true;
                 CR.Response = profApproval;
-                CR.ResponseCode = ResponseCode.SUCCESS;
+                CR.ResponseCode = ResponseCode.Success;
                 CR.ResponseMessage = "Success";
             }
             catch (Exception ex)
             {
                 CR.IsStatus = false;
-                CR.ResponseCode = ResponseCode.ERROR;
+                CR.ResponseCode = ResponseCode.Error;
                 CR.ResponseMessage = ex.ToString();
                 CR.Response = null;
             }
@@ -106,7 +106,7 @@ namespace DataLayer.Models
                             if (checkPBCardErr == 1)
                             {
                                 cr.IsStatus = false;
-                                cr.ResponseCode = ResponseCode.ERROR;
+                                cr.ResponseCode = ResponseCode.Error;
                                 cr.ResponseMessage = "There is some issue with the Retailer verification. Please be in touch with Admin/Helpdesk on it.";
                                 cr.Response = null;
                             }
@@ -131,13 +131,13 @@ namespace DataLayer.Models
                                         }
                                         cr.IsStatus = true;
                                         cr.Response = "Data Saved Sucessfully";
-                                        cr.ResponseCode = ResponseCode.SUCCESS;
+                                        cr.ResponseCode = ResponseCode.Success;
                                         cr.ResponseMessage = "Success";
                                     }
                                     else
                                     {
                                         cr.IsStatus = false;
-                                        cr.ResponseCode = ResponseCode.ERROR;
+                                        cr.ResponseCode = ResponseCode.Error;
                                         cr.ResponseMessage = message;
                                         cr.Response = null;
                                     }
@@ -145,7 +145,7 @@ namespace DataLayer.Models
                                 else
                                 {
                                     cr.IsStatus = false;
-                                    cr.ResponseCode = ResponseCode.ERROR;
+                                    cr.ResponseCode = ResponseCode.Error;
                                     cr.ResponseMessage = "There is some issue in Payback API";
                                     cr.Response = null;
                                 }
@@ -156,7 +156,7 @@ namespace DataLayer.Models
                         else
                         {
                             cr.IsStatus = false;
-                            cr.ResponseCode = ResponseCode.ERROR;
+                            cr.ResponseCode = ResponseCode.Error;
                             cr.ResponseMessage = "Please check retailer profile mandatory items-Firm Name,First Name,Last Name,Mobile No.,Gender,Shop address1,State,District and Pincode";
                             cr.Response = null;
                         }
@@ -174,7 +174,7 @@ namespace DataLayer.Models
                         
                         cr.IsStatus = true;
                         cr.Response = "Data Saved Sucessfully";
-                        cr.ResponseCode = ResponseCode.SUCCESS;
+                        cr.ResponseCode = ResponseCode.Success;
                         cr.ResponseMessage = "Success";
                     
                     }
@@ -275,7 +275,7 @@ namespace DataLayer.Models
                                 }
                                 cr.IsStatus = true;
                                 cr.Response = "Data Saved Sucessfully";
-                                cr.ResponseCode = ResponseCode.SUCCESS;
+                                cr.ResponseCode = ResponseCode.Success;
                                 cr.ResponseMessage = "Success";
                             }
                             if (dtPayback.Rows.Count > 0)
@@ -283,7 +283,7 @@ namespace DataLayer.Models
                                 if (dtPayback.Rows[0]["PrincipalValue"].ToString().Length == 0)
                                 {
                                     cr.IsStatus = false;
-                                    cr.ResponseCode = ResponseCode.ERROR;
+                                    cr.ResponseCode = ResponseCode.Error;
                                     cr.ResponseMessage = "Payback Card number of this retailer is not available.";
                                     cr.Response = null;
                                 }
@@ -314,7 +314,7 @@ namespace DataLayer.Models
                                 if (dtPayback.Rows[0]["PrincipalValue"].ToString().Length == 0)
                                 {
                                     cr.IsStatus = false;
-                                    cr.ResponseCode = ResponseCode.ERROR;
+                                    cr.ResponseCode = ResponseCode.Error;
                                     cr.ResponseMessage = "Payback Card number of this retailer is not available.";
                                     cr.Response = null;
                                 }
@@ -339,7 +339,7 @@ namespace DataLayer.Models
 
                                 cr.IsStatus = true;
                                 cr.Response = "Data Saved Sucessfully";
-                                cr.ResponseCode = ResponseCode.SUCCESS;
+                                cr.ResponseCode = ResponseCode.Success;
                                 cr.ResponseMessage = "Success";
                             }
                         }
@@ -353,7 +353,7 @@ namespace DataLayer.Models
                         }
                         cr.IsStatus = true;
                         cr.Response = "Data Saved Sucessfully";
-                        cr.ResponseCode = ResponseCode.SUCCESS;
+                        cr.ResponseCode = ResponseCode.Success;
                         cr.ResponseMessage = "Success";
                     }
                 }
@@ -361,7 +361,7 @@ namespace DataLayer.Models
             catch (Exception ex)
             {
                 cr.IsStatus = false;
-                cr.ResponseCode = ResponseCode.ERROR;
+                cr.ResponseCode = ResponseCode.Error;
                 cr.ResponseMessage = ex.ToString();
                 cr.Response = null;    
             }

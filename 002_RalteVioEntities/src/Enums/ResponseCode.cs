@@ -96,6 +96,5 @@ namespace RalteVio.Entities.Enums
         WRONGPASSWORD = 177,
         YOUR_ACCOUNT_DOES_NOT_HAVE_ACCESS_TO_ACTIVE_PHARMA = 178,
         productCodeAllReadyexits = 179,
-        SuccessFul = Success, SUCCESS = Success, Sucess = Success, ERROR = Error
     }
 }
