@@ -40,7 +40,8 @@ mono stubs/OutsideServices/bin/Debug/net48/OutsideServices.exe $STUB_PORT $SMTP_
 echo $! > "$RUN/stubs.pid"
 
 # Mono's fastcgi server ends on an exception it does not catch (e.g. a POST without a body): start it again.
-( while true; do fastcgi-mono-server4 /applications=/:"$ROOT/003_TelteRex" /socket=tcp:127.0.0.1:$FCGI_PORT; sleep 1; done ) > "$RUN/fastcgi.log" 2>&1 &
+# fastcgi.pid is the loop's id, fastcgi-server.pid the running server's (stop.sh ends both).
+( while true; do fastcgi-mono-server4 /applications=/:"$ROOT/003_TelteRex" /socket=tcp:127.0.0.1:$FCGI_PORT & echo $! > "$RUN/fastcgi-server.pid"; wait $! || true; sleep 1; done ) > "$RUN/fastcgi.log" 2>&1 &
 echo $! > "$RUN/fastcgi.pid"
 
 cat > "$RUN/nginx.conf" <<CONF
