@@ -88,7 +88,8 @@ namespace TelteRex.Tests
         {
             var user = new TestUser();
             string retailer = Retailer(user);
-            string url = (string)Upload("Testimonials.svc/AddTestimonial/?RetailerID=" + retailer + "&Channel=APP&TestimonialDetails=Great%20yield", user)["response"];
+            const string text = "Yield rose 18% & pests fell, a=b";
+            string url = (string)Upload("Testimonials.svc/AddTestimonial/?RetailerID=" + retailer + "&Channel=APP&TestimonialDetails=" + Uri.EscapeDataString(text), user)["response"];
             Assert.StartsWith("/Testimonials/", url);
             Assert.Equal(Png, Served(url));
             var textOnly = Site.Send(HttpMethod.Post, "Testimonials.svc/AddTestimonial/?RetailerID=" + retailer + "&Channel=APP&TestimonialDetails=Good", new StringContent(""), user);
@@ -96,7 +97,7 @@ namespace TelteRex.Tests
 
             var docs = Site.Get(R + "GetRetailerDocument/?RetailerID=" + retailer, user)["response"].Select(d => (string)d["DocType"] + " " + d["URL"]);
             Assert.Equal(new[] { "Testimonial " + url, "Testimonial " }, docs);
-            Assert.Equal(2L, Site.Sql("select count(*) from \"VW_bp_collaterals\" where \"bp_id\" = @p0 and \"Coll_details\" in ('Great yield', 'Good')", retailer));
+            Assert.Equal(2L, Site.Sql("select count(*) from \"VW_bp_collaterals\" where \"bp_id\" = @p0 and \"Coll_details\" in (@p1, 'Good')", retailer, text));
         }
 
         [Fact]
