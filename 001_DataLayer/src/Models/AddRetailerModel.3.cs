@@ -54,7 +54,7 @@ namespace DataLayer.Models
                             rpioneer.respCd = data.respCd;
                             rpioneer.respMsg = data.respMsg;
                             Response.IsStatus = true;
-                            if (rpioneer.data[0].CustId != "" && rpioneer.data[0].CustId != null)
+                            if (rpioneer.data[0] != null && rpioneer.data[0].CustId != "" && rpioneer.data[0].CustId != null)
                                 Response.Response = rpioneer;
                             Response.ResponseCode = ResponseCode.Success;
                             Response.ResponseMessage = ResponseCode.Success.ToString();
@@ -79,7 +79,7 @@ namespace DataLayer.Models
                             rpioneer.respCd = data.respCd;
                             rpioneer.respMsg = data.respMsg;
                             Response.IsStatus = true;
-                            if (rpioneer.data[0].CustId != "" && rpioneer.data[0].CustId != null)
+                            if (rpioneer.data != null && rpioneer.data.Count > 0 && rpioneer.data[0] != null && rpioneer.data[0].CustId != "" && rpioneer.data[0].CustId != null)
                                 Response.Response = rpioneer;
                             Response.ResponseCode = ResponseCode.Success;
                             Response.ResponseMessage = ResponseCode.Success.ToString();
@@ -133,6 +133,13 @@ namespace DataLayer.Models
                     var bw = new BinaryWriter(fStream);
                     bw.Write(contents);
                     bw.Close();
+                }
+                else
+                {
+                    Response.IsStatus = false;
+                    Response.ResponseCode = ResponseCode.Success;
+                    Response.ResponseMessage = "Invalid file format.";
+                    return Response;
                 }
 
                 Response.IsStatus = true; ;
@@ -192,6 +199,10 @@ namespace DataLayer.Models
                 else
                 {
                     log.Info("File format in correct for Mobile : " + mobile + ": Doct Type : " + docType.ToString());
+                    Response.IsStatus = false;
+                    Response.ResponseCode = ResponseCode.Success;
+                    Response.ResponseMessage = "Invalid file format.";
+                    return Response;
                 }
                 rDocDetails = new RetailerDocDetails() { FileName = fileName2 + ext, DocType = docType };
                 Response.IsStatus = true; ;
