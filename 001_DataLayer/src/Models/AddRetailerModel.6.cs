@@ -33,6 +33,7 @@ namespace DataLayer.Models
             string numericNumber = "ROOTS_" + DateTime.Now.ToString("ddMMyyyyHHmmss") + PBAPIConsumption.GetUniqueKey(5);
             string CPTxnPoints = string.Empty;
             bool IsRecordExists = false;
+            bool IsEarnCredited = false;
             string SD = string.Empty;
             try
             {
@@ -122,6 +123,7 @@ namespace DataLayer.Models
                             // are several rows, the response reflects only the last one.
                             foreach (USP_LanvolixPointsDeductionForZillion_Result value in lstResult)
                             {
+                                IsEarnCredited = false;
                                 DateTime dt = DateTime.Now;
                                 string currentTxnDate = dt.ToString("yyyy-MM-ddTHH:mm:ss");
                                 // One timestamp taken per row is used as both the transaction time
@@ -178,6 +180,7 @@ namespace DataLayer.Models
 
                                 if (objCreateEarnTransactionResponse.Status == 1)
                                 {
+                                    IsEarnCredited = true;
                                     // The Status output parameter starts at 0. If it is still 0
                                     // after the insert, the earn succeeded outside but was not
                                     // recorded here, so the outside earn is reversed and the local
@@ -273,9 +276,11 @@ namespace DataLayer.Models
             }
             catch (Exception ex)
             {
-                // This revert runs for any exception, including ones thrown before a deduction. SD
+                // This revert runs for any exception, including ones thrown before a deduction,
+                // unless the current row's earn was already credited outside. SD
                 // is then still empty, and only the earn reference identifies what to undo.
-                RevertDedustedPoints(point.Retailer_id, SD, 1, numericNumber);
+                if (!IsEarnCredited)
+                    RevertDedustedPoints(point.Retailer_id, SD, 1, numericNumber);
                 log.Info("Method-TransferPointsToZillion-(Retailer_ID" + point.Retailer_id + ")Exception :" + ex.Message);
                 obClientResponse.IsStatus = false;
                 obClientResponse.ResponseCode = ResponseCode.Failure;
