@@ -120,6 +120,11 @@ namespace TelteRex.Tests
             Assert.Equal("/RetailerDocuments/" + copy, (string)pan["PAN_DOC_URL"]);
             Assert.Equal(Png, Served((string)pan["PAN_DOC_URL"]));
             Assert.Equal("RETAILER_DOB", (string)Site.Sql("select \"FieldName\" from \"Retailer_Profile_Change\" where \"Retailer_id\" = @p0", retailer));
+
+            // A single firm type comes back as a list of one.
+            Site.Post(R + "UpdateDOBRetailerMaster/", new { retailer_id = retailer, retailer_DoB = "15-08-1985", Pan_Number = "ABCDE1234F", Pan_Validate = 1, Firm_Type = "Proprietorship", coll_url = copy, dobValidate = 1 }, user);
+            Assert.Equal(new[] { "Proprietorship" }, Site.Get(R + "MyPanCardDetails/?retailerId=" + retailer, user)["response"]["FirmType"].ToObject<string[]>());
+            Assert.Equal(new[] { "Proprietorship" }, Site.Get(R + "CheckRetailerDOBValid/?retailerId=" + retailer, user)["response"]["FirmType"].ToObject<string[]>());
         }
 
         [Fact]

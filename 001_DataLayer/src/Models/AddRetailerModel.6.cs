@@ -657,9 +657,9 @@ namespace DataLayer.Models
                     // kept.
                     foreach (USP_Check_RetailerDOB_Valid_Result items in result)
                     {
-                        // FirmType is split into an array only when it contains a comma. A single
-                        // value without a comma leaves FirmType unset.
-                        if (items.FirmType is string && items.FirmType.Contains(","))
+                        // FirmType is split on commas; a single value without a comma becomes a
+                        // one-item array.
+                        if (items.FirmType is string)
                         {
                             string[] strSplit = items.FirmType.Split(new string[] { "," }, StringSplitOptions.None);
                             objPanCardStatus.FirmType = strSplit;

@@ -59,8 +59,8 @@ namespace DataLayer.Models
                     // When several rows come back, the last row's values win.
                     foreach (var item in res1)
                     {
-                        // FirmType is filled only when the value holds a comma; a single firm type
-                        // with no comma leaves FirmType unset.
+                        // FirmType is split on commas; a single firm type with no comma becomes a
+                        // one-item array.
                         if (item.FirmType != null)
                         {
                             if (item.FirmType.Contains(","))
@@ -69,6 +69,10 @@ namespace DataLayer.Models
                                 // three items, one of them empty.
                                 string[] strFirmTypes = item.FirmType.Split(new string[] { "," }, StringSplitOptions.None);
                                 MyPenDetails_.FirmType = strFirmTypes;
+                            }
+                            else
+                            {
+                                MyPenDetails_.FirmType = new string[] { item.FirmType };
                             }
                         }
                         MyPenDetails_.PanNumber = item.pan_number;
