@@ -11,7 +11,7 @@ namespace DataLayer.Models
     /// Reads distributor product sales details through stored procedures; each method opens and
     /// disposes its own context.
     /// </summary>
-    public class DistributorDetailModel
+    public partial class DistributorDetailModel
     {
         /// <summary>
         /// Returns every product detail row for one customer and key, with no filtering.
