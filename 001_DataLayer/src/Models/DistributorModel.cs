@@ -145,9 +145,9 @@ namespace DataLayer.Models
                 string path = HostingEnvironment.MapPath("~/DistributorProfile/");
                 string retValue = "/DistributorProfile/";
 
-                int _fileCount = Directory.GetFiles(path).Length + 1;
-                path = path + _fileCount.ToString() + extension;
-                retValue = retValue + _fileCount.ToString() + extension;
+                string _fileName = Guid.NewGuid().ToString("N");
+                path = path + _fileName + extension;
+                retValue = retValue + _fileName + extension;
 
                 FileStream stream1 = new FileStream(path, FileMode.Create, FileAccess.ReadWrite);
                 BinaryWriter writer = new BinaryWriter(stream1);
