@@ -55,7 +55,7 @@ namespace DataLayer.Models
                             _greetingList.TomorrowGreeting.Add(_greeting);
                         }
 
-                        if (CultureInfo.CurrentCulture.Calendar.GetWeekOfYear(item.gr_date.Value, CalendarWeekRule.FirstFullWeek, DayOfWeek.Sunday) == week)
+                        if (CultureInfo.CurrentCulture.Calendar.GetWeekOfYear(item.gr_date.Value.AddYears(DateTime.Now.Year - item.gr_date.Value.Year), CalendarWeekRule.FirstFullWeek, DayOfWeek.Sunday) == week)
                         {
                             _greetingList.WeekGreeting.Add(_greeting);
                         }
