@@ -108,9 +108,9 @@ namespace TelteRex.Tests
             string r = Retailer(user);
             int p = Site.Unique();
             card = "70" + Site.Unique().ToString("D8");
-            Site.Sql("insert into \"VW_Product\" (prod_id, prod_name) values (@p1, 'Seed A' || @p1), (@p1 + 1, 'Seed B' || @p1);" +
+            Site.Sql("insert into \"VW_Product\" (prod_id, prod_name) values (@p1, 'Seed A' || @p1), (@p1 + 1, 'Seed B' || @p1), (@p1 + 2, 'Seed C' || @p1);" +
                      "insert into \"VW_Sales_Detail\" (\"User_ID\", bp_id, sd_year, sd_month, sd_type, prod_id, sd_revenue) values " +
-                     " (@p2, @p0, @p3, @p4, 'SALES', @p1, 1200), (@p2, @p0, @p3, @p4, 'SALES', @p1 + 1, 500), (@p2, @p0, @p3 - 1, @p4, 'SALES', @p1, 800);" +
+                     " (@p2, @p0, @p3, @p4, 'SALES', @p1, 1200), (@p2, @p0, @p3, @p4, 'SALES', @p1 + 1, 500), (@p2, @p0, @p3 - 1, @p4, 'SALES', @p1, 800), (@p2, @p0, @p3 - 1, @p4, 'SALES', @p1 + 2, 300);" +
                      "insert into \"VW_Sales_Summary\" (\"User_Id\", bp_id, ss_year, ss_month, ss_type, \"ss_Value\") values (@p2, @p0, @p3, @p4, 'SALES', 1700), (@p2, @p0, @p3 - 1, @p4, 'SALES', 850);" +
                      "insert into \"VW_Points\" (\"RecordID\", bp_id, pts_as_on_date, pts_prov, pts_item_eligiblefor) values (@p1, @p0, current_date, 150, 'Mixer');" +
                      "insert into \"VW_Retailer_Points_V2\" (\"RetailerId\", \"RaltevioPoints\", \"NetWorkPoints\", \"TotalBurnPoints\", \"BalancePoints\", \"Points\", \"TotalAvailableLanvolix\", \"TableName\", \"BalanceTill\", \"PointsExpiryDate\") values " +
@@ -133,7 +133,7 @@ namespace TelteRex.Tests
             var brief = Site.Get("RetailerPreCallDetails.svc/GetPreCallDetails/?RetailerID=" + r + "&isNotificationRequired=0&User_Id=" + user.Id, user)["response"];
             Assert.Equal(1700m, (decimal)brief["RcOverAllGrowthList"]["CurrentYearGrowth"]);
             Assert.Equal(100m, (decimal)brief["RcOverAllGrowthList"]["YearlyGrowthPercentage"]);
-            Assert.Equal(new[] { "1200 800", "500 0" }, brief["ProductList"].OrderBy(x => (string)x["ProductName"]).Select(x => x["currentYearRevenue"] + " " + x["PreviousYearRevenue"]));
+            Assert.Equal(new[] { "1200 800", "500 0", "0 300" }, brief["ProductList"].OrderBy(x => (string)x["ProductName"]).Select(x => x["currentYearRevenue"] + " " + x["PreviousYearRevenue"]));
             Assert.Equal(1700d, (double)brief["BiggestMonthList"]["BiggestMonthCurrentYear"]["_" + Month.Substring(0, 1) + Month.Substring(1).ToLower()]);
             Assert.Equal("Dist One", (string)brief["DistributorList"]["Firm_Name"]);
             Assert.Equal(user.Mobile, (string)brief["MarketIgnitionTeamList"]["Phone"]);

@@ -510,7 +510,7 @@ namespace DataLayer.Models
                                                 });
 
                     // The outer loop walks whichever year has more product names. A product that
-                    // appears only in the shorter list gets no row. Each inner foreach runs its
+                    // appears only in the shorter list is added afterwards. Each inner foreach runs its
                     // query against the database again.
                     if (currentYearProducts.Count() >= previousYearProducts.Count())
                     {
@@ -568,6 +568,28 @@ namespace DataLayer.Models
                                 prodSplit.PreviousYearRevenue = previous.PreviousYearrevenue;
                                 productSplitList.Add(prodSplit);
                             }
+                        }
+                    }
+                    foreach (var current in currentYearProducts)
+                    {
+                        if (!productSplitList.Any(p => p.ProductName == current.Product_Name))
+                        {
+                            ProductSplit2014vs2013 prodSplit = new ProductSplit2014vs2013();
+                            prodSplit.ProductName = current.Product_Name;
+                            prodSplit.currentYearRevenue = current.CurrentYearrevenue;
+                            prodSplit.PreviousYearRevenue = 0;
+                            productSplitList.Add(prodSplit);
+                        }
+                    }
+                    foreach (var previous in previousYearProducts)
+                    {
+                        if (!productSplitList.Any(p => p.ProductName == previous.Product_Name))
+                        {
+                            ProductSplit2014vs2013 prodSplit = new ProductSplit2014vs2013();
+                            prodSplit.ProductName = previous.Product_Name;
+                            prodSplit.currentYearRevenue = 0;
+                            prodSplit.PreviousYearRevenue = previous.PreviousYearrevenue;
+                            productSplitList.Add(prodSplit);
                         }
                     }
                     #endregion
