@@ -44,6 +44,12 @@ namespace TelteRex.Tests
             var docs = Site.Get(R + "GetRetailerDocument/?RetailerID=" + retailer, user)["response"];
             Assert.Equal(url, (string)docs.Single(d => (string)d["DocType"] == "RetailerProfile")["URL"]);
             Assert.Equal(Png, Served(url));
+
+            // A photo removed from the folder does not free a name that a later photo still holds.
+            string other = (string)Upload("Testimonials.svc/AddRetailerProfileImage/?RetailerID=" + Retailer(user) + "&Channel=APP", user, "b.png", new byte[] { 1, 2 })["response"];
+            File.Delete(Path.GetFullPath("../../../../../003_TelteRex" + url));
+            Upload("Testimonials.svc/AddRetailerProfileImage/?RetailerID=" + Retailer(user) + "&Channel=APP", user);
+            Assert.Equal(new byte[] { 1, 2 }, Served(other));
         }
 
         [Fact]

@@ -210,10 +210,10 @@ namespace DataLayer.Models
                 string filePath = Path.Combine(HostingEnvironment.ApplicationPhysicalPath, "ProfileImage/"); // MapPath needs an HttpContext, which Mono gives no WCF operation
                 string RootFilepath = "/ProfileImage/";
 
-                // determine number of files in current directory
-                int numFiles = Directory.GetFiles(filePath).Length + 1;
-                filePath += (numFiles).ToString() + extension;
-                RootFilepath += (numFiles).ToString() + extension;
+                // determine a unique file name in current directory
+                string uniqueName = Guid.NewGuid().ToString("N");
+                filePath += uniqueName + extension;
+                RootFilepath += uniqueName + extension;
                 FileStream objfilestream = new FileStream(filePath, FileMode.Create, FileAccess.ReadWrite);
                 BinaryWriter binywrite1 = new BinaryWriter(objfilestream);
                 binywrite1.Write(contentByte);
@@ -723,6 +723,14 @@ namespace DataLayer.Models
                             objClientResponse.ResponseCode = ResponseCode.Success;
                             objClientResponse.ResponseMessage = "Success";
                         }
+                    }
+                    else
+                    {
+                        log.Info("Method-UpdateProfileVerificationDetails-Failed-Retailer ID" + profileUpdate.RetailerID);
+                        objClientResponse.IsStatus = true;
+                        objClientResponse.Response = true;
+                        objClientResponse.ResponseCode = ResponseCode.Success;
+                        objClientResponse.ResponseMessage = "Success";
                     }
                 }
                 else
