@@ -85,6 +85,11 @@ namespace TelteRex.Tests
             Assert.Equal(new[] { 12m, 4m }, new[] { (decimal)a["TotalQty"], (decimal)a["ScanQty"] });
             Assert.Equal(2, s.Lines(3).Count);
             Assert.Empty(s.Lines(4));
+
+            // A list with an entry that has no date is refused whole.
+            var lines = new[] { Year + "-03-12", null }.Select(d => new { Retailer_Sales_ID = 0L, Dis_code = s.Dist, RetailerId = s.Retailer, Date = d, ProductId = s.ProductA, TotalQty = 1m, ScanQty = 0m, InputQty = 1m, CreatedBy = s.User.Id.ToString() });
+            Assert.False((bool)Site.Post("SalesEntry.svc/AddSalesEntry/", lines, s.User)["status"]);
+            Assert.Equal(12m, (decimal)s.Lines(3).Single(l => (int)l["ProductId"] == s.ProductA)["TotalQty"]);
         }
 
         [Fact]

@@ -89,7 +89,7 @@ namespace DataLayer.Models
                             _bp_enroll_dt = y.bp_enroll_dt == null ? "" : y.bp_enroll_dt.Value.ToString("yyyy-MM-dd"),
                             _bp_lasttrans_dt = y.bp_lasttrans_dt == null ? "" : y.bp_lasttrans_dt.Value.ToString("yyyy-MM-dd"),
                             _bp_qual_dt = y.bp_qual_dt.ToString(),
-                            _bp_status = Convert.ToInt32(y.bp_status.Value),
+                            _bp_status = Convert.ToInt32(y.bp_status),
                             _bp_cat = y.bp_cat,
                             _bp_data_entry_till = y.bp_data_entry_till == null ? "" : y.bp_data_entry_till.Value.ToString("yyyy-MM-dd"),
                             _bp_data_verified_till = y.bp_data_verified_till == null ? "" : y.bp_data_verified_till.Value.ToString("yyyy-MM-dd"),
@@ -120,7 +120,7 @@ namespace DataLayer.Models
                              _bp_enroll_dt = y.bp_enroll_dt == null ? "" : y.bp_enroll_dt.Value.ToString("yyyy-MM-dd"),
                              _bp_lasttrans_dt = y.bp_lasttrans_dt == null ? "" : y.bp_lasttrans_dt.Value.ToString("yyyy-MM-dd"),
                              _bp_qual_dt = y.bp_qual_dt.ToString(),
-                             _bp_status = Convert.ToInt32(y.bp_status.Value),
+                             _bp_status = Convert.ToInt32(y.bp_status),
                              _bp_cat = y.bp_cat,
                              _bp_data_entry_till = y.bp_data_entry_till == null ? "" : y.bp_data_entry_till.Value.ToString("yyyy-MM-dd"),
                              _bp_data_verified_till = y.bp_data_verified_till == null ? "" : y.bp_data_verified_till.Value.ToString("yyyy-MM-dd"),
@@ -272,6 +272,8 @@ namespace DataLayer.Models
                             var lstUserids = context.VW_Login_Master.AsEnumerable().FirstOrDefault(q => q.user_id == Convert.ToInt64(ent.CreatedBy));
                             var lstrclogin = context.VW_Login_Master.AsEnumerable().FirstOrDefault(q => q.user_id == Convert.ToInt64(ent.CreatedBy)).RC_Login_ID;
 
+                            if (SEL.Any(i => i.Date == null))
+                                throw new ArgumentException("Entry date is missing");
                             foreach (var item in SEL)
                             {
                                 DateTime? EntryDate = null;
