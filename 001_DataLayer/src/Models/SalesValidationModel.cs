@@ -314,11 +314,9 @@ namespace DataLayer.Models
                             if (rows != null)
                             {
                                 DataRow[] dr = rows.ToArray();
-                                // There is no length check before dr[0] in this branch. A product
-                                // with no row in dt_ throws here, and the outer catch turns that
-                                // into the ExceptionOccur response.
-                                q.RetailerTotal = dr[0][3] != DBNull.Value ? Convert.ToDecimal(dr[0][3]) : 0;
-                                q.NavTotal = dr[0][1] != DBNull.Value ? Convert.ToDecimal(dr[0][1]) : 0;
+                                // A product with no row in dt_ gets zero totals.
+                                q.RetailerTotal = dr.Length != 0 && dr[0][3] != DBNull.Value ? Convert.ToDecimal(dr[0][3]) : 0;
+                                q.NavTotal = dr.Length != 0 && dr[0][1] != DBNull.Value ? Convert.ToDecimal(dr[0][1]) : 0;
                             }
                             else
                             {
@@ -940,9 +938,11 @@ namespace DataLayer.Models
             {
                 month_ = DateTime.Now.Month - 1;
             }
-            // The array is sized exactly as monthBefore + month_. The two loops below must
-            // together fill that many slots, or entries are left null or the index overruns.
-            string[] Month = new string[month_ + monthBefore];
+            // The array is sized exactly as monthBefore plus the current-year months listed. The
+            // two loops below must together fill that many slots, or entries are left null or the
+            // index overruns.
+            int startMonth = _fromDate.Year == DateTime.Now.Year ? _fromDate.Month + 1 : 1;
+            string[] Month = new string[Math.Max(0, month_ - startMonth + 1) + monthBefore];
             int j = 0;
             if (_fromDate.Year == DateTime.Now.Year - 1)
             {
@@ -954,7 +954,7 @@ namespace DataLayer.Models
                     j++;
                 }
             }
-            for (int i = 1; i <= month_; i++)
+            for (int i = startMonth; i <= month_; i++)
             {
                 Month[j] = new DateTime(DateTime.Now.Year, i, 1).ToString("MMM", System.Globalization.CultureInfo.InvariantCulture).Substring(0, 3).ToUpper() + "'" + DateTime.Now.ToString("yy");
                 j++;
