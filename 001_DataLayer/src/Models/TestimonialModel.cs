@@ -29,9 +29,9 @@ namespace DataLayer.Models
 
                     path = Path.Combine(HostingEnvironment.ApplicationPhysicalPath, "Testimonials/"); // MapPath needs an HttpContext, which Mono gives no WCF operation
                     ImageUrl = "/Testimonials/";
-                    int FileName = Directory.GetFiles(path).Length + 1;
-                    path = path + FileName.ToString() + extention;
-                    ImageUrl = ImageUrl + FileName.ToString() + extention;
+                    string FileName = System.Guid.NewGuid().ToString("N");
+                    path = path + FileName + extention;
+                    ImageUrl = ImageUrl + FileName + extention;
 
                     FileStream fs = new FileStream(path, FileMode.Create, FileAccess.ReadWrite);
                     BinaryWriter w = new BinaryWriter(fs);
