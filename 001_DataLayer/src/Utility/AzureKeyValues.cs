@@ -107,16 +107,17 @@ namespace DataLayer.Utility
 
                 if (response.IsSuccessStatusCode)
                 {
-                    // A write or read failure here is swallowed, and the combined path is still
-                    // returned as if the file had been saved.
+                    // A write or read failure here is returned as a failure message instead of
+                    // the combined path.
                     try
                     {
                         byte[] fileBytes = await response.Content.ReadAsByteArrayAsync();
                         savePath = System.IO.Path.Combine(savePath, filename);
                         File.WriteAllBytes(savePath, fileBytes);
                     }
-                    catch (System.Exception)
+                    catch (System.Exception ex)
                     {
+                        return $"Failed to download file. Error: {ex.Message}";
                     }
 
                     return savePath;
