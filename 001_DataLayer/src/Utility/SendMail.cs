@@ -51,15 +51,15 @@ namespace DataLayer.Utility
         /// <param name="Bcc">Bcc recepient list</param>
         public void SendFromAdmin(List<string> To, string Subject, string Message, List<string> CC = null, List<string> Bcc = null)
         {
-            // Any failure, including the empty recipient check and bad addresses, is swallowed, so
-            // callers get no sign that mail was not sent.
+            // Any failure, including the empty recipient check and bad addresses, is passed on to
+            // the caller, so callers know that mail was not sent.
             try
             {
                 MailAddressCollection toAddress = null;
                 MailAddressCollection ccAddress = null;
                 MailAddressCollection bccAddress = null;
                 // With the empty default admin address this MailAddress constructor throws, which
-                // the catch below hides.
+                // the catch below passes on.
                 MailAddress fromAddress = new MailAddress(_adminEmail, _adminDisplayName);
 
                 if (To != null)
@@ -99,7 +99,7 @@ namespace DataLayer.Utility
             }
             catch (Exception)
             {
-
+                throw;
             }
             finally
             {
