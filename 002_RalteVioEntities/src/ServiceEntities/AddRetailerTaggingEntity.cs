@@ -5,7 +5,7 @@ namespace RalteVio.Entities.ServiceEntities
     /// <summary>
     /// Contribution tag assigned to a retailer for a given year.
     /// </summary>
-    [DataContact]
+    [DataContract]
     public class AddRetailerTaggingEntity
     {
         [DataMember]
