@@ -23,7 +23,7 @@ namespace RalteVio.Entities.ServiceEntities
         public List<CEPDashboardProductEntity> TFP { get; set; }
     }
 
-    [DataContact]
+    [DataContract]
     public class CEPDashboardEntity
     {
         [DataMember]
@@ -37,7 +37,7 @@ namespace RalteVio.Entities.ServiceEntities
         public int? Index { get; set; }
     }
 
-    [DataContact]
+    [DataContract]
     public class CEPDashboardProductEntity
     {
         [DataMember]
