@@ -4,7 +4,7 @@ using System.Runtime.Serialization;
 
 namespace RalteVio.Entities.ServiceEntities
 {
-    [DataContact]
+    [DataContract]
     public class CPBusinessBarChartEntity
     {
         /// <summary>
