@@ -7,7 +7,7 @@ namespace RalteVio.Entities.ServiceEntities
     /// Submission for a display contest. Purchase and inventory amounts are nullable, so "not
     /// entered" differs from zero.
     /// </summary>
-    [DataContact]
+    [DataContract]
     public class InsertDisplayContestEntity
     {
         [DataMember]
@@ -40,7 +40,7 @@ namespace RalteVio.Entities.ServiceEntities
     /// Stored contest entry with its date windows. The dates are strings, so they are compared and
     /// parsed by the caller.
     /// </summary>
-    [DataContact]
+    [DataContract]
     public class RetailerDisplayContestEntity
     {
         [DataMember]
@@ -74,7 +74,7 @@ namespace RalteVio.Entities.ServiceEntities
     /// <summary>
     /// Pairs the retailer's entries with the rating scale used to grade them.
     /// </summary>
-    [DataContact]
+    [DataContract]
     public class RetailerContestEntity
     {
         [DataMember]
@@ -86,7 +86,7 @@ namespace RalteVio.Entities.ServiceEntities
     /// <summary>
     /// Maps a rating label to its numeric value and the message shown with it.
     /// </summary>
-    [DataContact]
+    [DataContract]
     public class DisplayContestRatingSection
     {
         [DataMember]
