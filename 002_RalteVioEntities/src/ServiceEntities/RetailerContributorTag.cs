@@ -5,7 +5,7 @@ namespace RalteVio.Entities.ServiceEntities
     /// <summary>
     /// This record describes a retailer's contributor classification for one year.
     /// </summary>
-    [DataContact]
+    [DataContract]
     public class RetailerContributorTag
     {
         [DataMember]
