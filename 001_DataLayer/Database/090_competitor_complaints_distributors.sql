@@ -79,7 +79,7 @@ CREATE FUNCTION spGetDistributorList_SIO_New(TerritoryCode citext) RETURNS SETOF
   SELECT * FROM distributors_in(string_to_array(trim(BOTH ',' FROM $1), ',')::citext[], NULL) $$;
 
 CREATE FUNCTION spGetDistributorListNew(TerritoryCode citext, SearchFilter citext) RETURNS SETOF distributor_row LANGUAGE sql AS $$
-  SELECT * FROM distributors_in(ARRAY[$1], nullif($2, '')) $$;
+  SELECT * FROM distributors_in(string_to_array(trim(BOTH ',' FROM $1), ',')::citext[], nullif($2, '')) $$;
 
 -- Active distributors covering a pincode (through its sub-territories).
 DROP FUNCTION IF EXISTS USP_GetDistributorList;

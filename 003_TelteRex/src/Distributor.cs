@@ -84,7 +84,7 @@ namespace TelteRex
             var entities = entitiesData.Response;
             foreach (var entity in entities)
             {
-                PincodeData = entity.Value;
+                PincodeData = PincodeData + entity.Value + ",";
             }
             if (user != null && user.ResponseCode == ResponseCode.Success)
             {

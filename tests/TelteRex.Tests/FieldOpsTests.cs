@@ -186,9 +186,9 @@ namespace TelteRex.Tests
             Assert.Empty(s.Get("Distributor.svc/GetDistributorList/?User_Id=" + s.User.Id + "&PageIndex=1")["response"]);
             Assert.Equal(south, (string)s.Get("Distributor.svc/GetDistributor/?User_Id=" + s.User.Id)["response"][1]["TerritoryCode"]);
 
-            // The search looks in the user's last territory only.
+            // The search looks in all of the user's territories.
             Assert.Equal(beta, (string)s.Get("Distributor.svc/GetDistributorListForSearch/?User_Id=" + s.User.Id + "&SearchFilter=beta")["response"].Single()["Distributor_id"]);
-            Assert.Empty(s.Get("Distributor.svc/GetDistributorListForSearch/?User_Id=" + s.User.Id + "&SearchFilter=alpha")["response"]);
+            Assert.Equal(alpha, (string)s.Get("Distributor.svc/GetDistributorListForSearch/?User_Id=" + s.User.Id + "&SearchFilter=alpha")["response"].Single()["Distributor_id"]);
 
             int product = s.N * 10;
             Product(product, "Seed " + s.N, "RALTEVIO");
