@@ -124,13 +124,21 @@ namespace TelteRex
             string PinCode = string.Empty;
             ClientResponse<System.Collections.Generic.Dictionary<string, string>> userResponse = new ClientResponse<System.Collections.Generic.Dictionary<string, string>>();
             ClientResponse<int?> response = new ClientResponse<int?>();
-            userResponse = new AddRetailerModel().GetPinCodeByRetailer(Login_ID);
-            System.Collections.Generic.Dictionary<string, string> dic = userResponse.Response;
-            foreach (System.Collections.Generic.KeyValuePair<string, string> kv in dic)
+            ClientResponse<UserEntity> authResponse = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
+            if (authResponse != null && authResponse.ResponseCode == ResponseCode.Success)
             {
-                PinCode = kv.Value;
+                userResponse = new AddRetailerModel().GetPinCodeByRetailer(Login_ID);
+                System.Collections.Generic.Dictionary<string, string> dic = userResponse.Response;
+                foreach (System.Collections.Generic.KeyValuePair<string, string> kv in dic)
+                {
+                    PinCode = kv.Value;
+                }
+                response = new SalesValidationModel().Month(DistributorID, PinCode, Year);
             }
-            response = new SalesValidationModel().Month(DistributorID, PinCode, Year);
+            else
+            {
+                response.ResponseMessage = authResponse.ResponseMessage;
+            }
 
 
             return response;

@@ -150,6 +150,7 @@ namespace TelteRex.Tests
             Assert.Equal("Validated successfully!", s.Validate(12));
             Assert.Equal("Validated successfully!", s.Validate(3, thisYear));
             Assert.Equal(3, s.MaxMonth(thisYear));
+            Assert.False((bool)Site.Get("SalesValidation.svc/GetMaxMonth/?DistributorID=" + s.Dist + "&Login_ID=" + s.User.Id + "&Year=" + thisYear)["status"]);
             var header = Site.Get("SalesValidation.svc/GetSaleValidationDetailsForDistributor/?DistributorID=" + s.Dist + "&ValidationForDate=" + thisYear + "&User_ID=" + s.User.Id, s.User)["response"]["_saleValidationDetails"];
             var open = Site.Get("SalesValidation.svc/GetSaleValidationFor/?ValidationID=" + header["Validation_ID"], s.User)["response"].Select(m => (string)m["Value"]);
             Assert.DoesNotContain("MAR'" + thisYear % 100, open);
