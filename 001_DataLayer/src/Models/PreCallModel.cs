@@ -626,7 +626,7 @@ namespace DataLayer.Models
                             precallInfo.RetailerDetails._bp_lastredeem_dt = retailerDetails.bp_lastredeem_dt.HasValue ? retailerDetails.bp_lastredeem_dt.Value.ToString("yyyy-MM-dd") : "";
                             precallInfo.RetailerDetails._bp_lati = retailerDetails.bp_lati; 
                             precallInfo.RetailerDetails._bp_long = retailerDetails.bp_long; 
-                            precallInfo.RetailerDetails._bp_status = Convert.ToInt32(retailerDetails.bp_status.Value); 
+                            precallInfo.RetailerDetails._bp_status = Convert.ToInt32(retailerDetails.bp_status); 
                             precallInfo.RetailerDetails._bp_data_entry_till = retailerDetails.bp_data_entry_till.HasValue ? retailerDetails.bp_data_entry_till.Value.ToString("yyyy-MM-dd") : "";
                             precallInfo.RetailerDetails._bp_data_verified_till = retailerDetails.bp_data_verified_till.HasValue ? retailerDetails.bp_data_verified_till.Value.ToString("yyyy-MM-dd") : "";
                             precallInfo.RetailerDetails._bp_Revenue_Classification = retailerDetails.bp_Revenue_Classification;  
