@@ -6,7 +6,7 @@ namespace RalteVio.Entities.ServiceEntities
     /// <summary>
     /// Competitor share split into two lists.
     /// </summary>
-    [DataContact]
+    [DataContract]
     public class CompetitorListEntity
     {
         [DataMember]
@@ -17,7 +17,7 @@ namespace RalteVio.Entities.ServiceEntities
     /// <summary>
     /// Carries the AppKey and ServerKey pair as plain strings.
     /// </summary>
-    [DataContact]
+    [DataContract]
     public class CompetitorAddEntity
     {
         [DataMember]

@@ -202,27 +202,34 @@ using System.Runtime.Serialization;
         public decimal Dec { get; set; }
     }
 
-    /// <summary>
-    /// Marked with the local DataContact attribute and its members carry no DataMember, so it is
-    /// not exposed as a data contract.
-    /// </summary>
-    [DataContact]
+    [DataContract]
     public class Dist_Detail_Prod_Detail_entity
     {
+        [DataMember]
         public int prod_id { get; set; }
+        [DataMember]
         public string prod_name { get; set; }
+        [DataMember]
         public string Prod_company { get; set; }
+        [DataMember]
         public string UOM { get; set; }
+        [DataMember]
         public long User_id { get; set; }
+        [DataMember]
         public string bp_id { get; set; }
+        [DataMember]
         public int sd_year { get; set; }
+        [DataMember]
         public string sd_month { get; set; }
+        [DataMember]
         public string sd_type { get; set; }
         /// <summary>
         /// Nullable quantity, while revenue is always set; a missing quantity stays null rather
         /// than zero.
         /// </summary>
+        [DataMember]
         public decimal? sd_Qty { get; set; }
+        [DataMember]
         public decimal sd_revenue { get; set; }
     }
 }

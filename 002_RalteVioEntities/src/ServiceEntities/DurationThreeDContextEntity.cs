@@ -3,11 +3,7 @@ using System.Runtime.Serialization;
 
 namespace RalteVio.Entities.ServiceEntities
 {
-    /// <summary>
-    /// Uses the local DataContact attribute, so the DataMember marks below are not used for a data
-    /// contract on this class.
-    /// </summary>
-    [DataContact]
+    [DataContract]
     public class DurationThreeDContextEntity
     {
         [DataMember]

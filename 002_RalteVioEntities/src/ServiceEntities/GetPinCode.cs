@@ -7,7 +7,7 @@ namespace RalteVio.Entities.ServiceEntities
     /// One row of pin code lookup data. The property names, including their spelling, are what
     /// clients see.
     /// </summary>
-    [DataContact]
+    [DataContract]
     public class getPinCodeEntitiy
     {
         /// <summary>

@@ -5,7 +5,7 @@ namespace RalteVio.Entities.ServiceEntities
     /// <summary>
     /// This is a code and display-name pair for a proof type.
     /// </summary>
-    [DataContact]
+    [DataContract]
     public class GovernmentProof
     {
         [DataMember]

@@ -17,7 +17,7 @@ namespace RalteVio.Entities.ServiceEntities
     /// <summary>
     /// Device and session details sent at login. All values are plain strings.
     /// </summary>
-    [DataContact]
+    [DataContract]
     public class LoginUserDetails
     {
         [DataMember]

@@ -3,7 +3,7 @@ using System.Runtime.Serialization;
 
 namespace RalteVio.Entities.ServiceEntities
 {
-    [DataContact]
+    [DataContract]
     public class MyPenList
     {
         /// <summary>
@@ -17,7 +17,7 @@ namespace RalteVio.Entities.ServiceEntities
         [DataMember]
         public List<MyPenDetails> MypenList { get; set; }
     }
-    [DataContact]
+    [DataContract]
     public class MyPenDetails
     {
    
@@ -45,7 +45,7 @@ namespace RalteVio.Entities.ServiceEntities
 
     }
 
-    [DataContact]
+    [DataContract]
     public class PanStatusList
     {
         /// <summary>
@@ -59,7 +59,7 @@ namespace RalteVio.Entities.ServiceEntities
         [DataMember]
         public List<PanCardStatus> PstatusList { get; set; }
     }
-    [DataContact]
+    [DataContract]
     public class PanCardStatus
     {
      

@@ -3,15 +3,16 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 namespace RalteVio.Entities.ServiceEntities
 {
-    [DataContact]
+    [DataContract]
     public class NotificationDetails
     {
+        [DataMember]
         public List<NotificationEntity> NotificationList { get; set; }
     }
     /// <summary>
     /// One notification. The timestamp is a string.
     /// </summary>
-    [DataContact]
+    [DataContract]
     public class NotificationEntity
     {
         [DataMember]

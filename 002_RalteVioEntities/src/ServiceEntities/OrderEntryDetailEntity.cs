@@ -224,14 +224,14 @@ namespace RalteVio.Entities.ServiceEntities
     /// <summary>
     /// Type says which kind of quantity a row holds. Its values are set by the caller.
     /// </summary>
-    [DataContact]
+    [DataContract]
     public class SaleValidationProductSaleDetails
     {
-        [DataContact]
+        [DataMember]
         public string Type { get; set; }
-        [DataContact]
+        [DataMember]
         public int ProductID { get; set; }
-        [DataContact]
+        [DataMember]
         public decimal Quantity { get; set; }
     }
 }

@@ -6,7 +6,7 @@ namespace RalteVio.Entities.ServiceEntities
     /// <summary>
     /// This is the result of a mobile-number lookup across retailer ID systems.
     /// </summary>
-    [DataContact]
+    [DataContract]
     public class RetailerMasterCheckMobile
     {
         [DataMember]
@@ -53,9 +53,7 @@ namespace RalteVio.Entities.ServiceEntities
         [DataMember]
         public string TollFree { get; set; }
 
-        /// <summary>
-        /// This is the only member without [DataMember].
-        /// </summary>
+        [DataMember]
         public bool IsRetailerDeleted { get; set; }
        
     }

@@ -5,7 +5,7 @@ namespace RalteVio.Entities.ServiceEntities
     /// <summary>
     /// Maps one RootsID to the CP and SEED retailer identifiers for a line of business.
     /// </summary>
-    [DataContact]
+    [DataContract]
     public class RetailerMasterROOTID
     {
         [DataMember]

@@ -6,7 +6,7 @@ namespace RalteVio.Entities.ServiceEntities
     /// <summary>
     /// This is a retailer's verification state together with its location codes.
     /// </summary>
-    [DataContact]
+    [DataContract]
     public class RetailerStatus
     {
         [DataMember]

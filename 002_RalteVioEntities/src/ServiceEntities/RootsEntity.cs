@@ -5,7 +5,7 @@ namespace RalteVio.Entities.ServiceEntities
     /// <summary>
     /// This links one RootsID to its CP and seed retailer IDs for a line of business.
     /// </summary>
-    [DataContact]
+    [DataContract]
     public class RootsEntity
     {
         [DataMember]

@@ -6,7 +6,7 @@ namespace RalteVio.Entities.ServiceEntities
     /// One sub-territory returned for a pincode lookup. A single pincode may yield several of
     /// these.
     /// </summary>
-    [DataContact]
+    [DataContract]
     public class SubTerritoryByPincode
     {
         [DataMember]

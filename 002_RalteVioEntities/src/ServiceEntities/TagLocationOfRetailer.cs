@@ -5,7 +5,7 @@ namespace RalteVio.Entities.ServiceEntities
     /// <summary>
     /// Retailer position sent as text, so latitude and longitude are parsed wherever they are used.
     /// </summary>
-    [DataContact]
+    [DataContract]
     public class TagLocationOfRetailer
     {
         [DataMember]

@@ -39,7 +39,7 @@ namespace RalteVio.Entities.ServiceEntities
     /// <summary>
     /// This describes a contest round. Null start or end dates leave that side of the round open.
     /// </summary>
-    [DataContact]
+    [DataContract]
     public class DurationThreeDContestEntity
     {
         [DataMember]
@@ -62,7 +62,7 @@ namespace RalteVio.Entities.ServiceEntities
     /// This is a stored answer set. AnsQ0 is a decimal while AnsQ1 to AnsQ5 are ints, so question 0
     /// takes a non-integer value.
     /// </summary>
-    [DataContact]
+    [DataContract]
     public class ResponseThreeDContestEntity
     {
         [DataMember]
@@ -109,7 +109,7 @@ namespace RalteVio.Entities.ServiceEntities
     /// This holds the answers submitted for insertion. It mirrors the response shape but adds
     /// location, liquidation and ProgramId, and has no RecordID.
     /// </summary>
-    [DataContact]
+    [DataContract]
     public class InsertThreeDContestEntity
     {
         [DataMember]
@@ -164,7 +164,7 @@ namespace RalteVio.Entities.ServiceEntities
     /// This is the enable state and display assets for a contest program. Round dates here are
     /// strings, unlike the DateTime? fields in the duration class.
     /// </summary>
-    [DataContact]
+    [DataContract]
     public class GetSIOThreeDContestEnableStatus
     {
         /// <summary>
