@@ -1,4 +1,4 @@
--- J1 sign-in and account: users (VW_Login_Master, also seen as VW_RC_User_Master), app logins,
+-- Sign-in and account: users (VW_Login_Master, also seen as VW_RC_User_Master), app logins,
 -- app versions, profile and password changes.
 ALTER TABLE "VW_Login_Master" ADD COLUMN "emp_photo" citext, ADD COLUMN "emp_dob" timestamp;
 DROP TABLE "VW_RC_User_Master";

@@ -1,5 +1,5 @@
--- J9 documents and images, J10 KYC (DOB/PAN, Google Pay/UPI, WhatsApp), J12 tagging and location,
--- J23 testimonials, J11 verification and profile approval. Built on the retailer core (030):
+-- Documents and images, KYC (DOB/PAN, Google Pay/UPI, WhatsApp), tagging and location,
+-- Testimonials, verification and profile approval. Built on the retailer core (030):
 -- "Retailer_Master", "VW_bp_collaterals" (documents, photos, testimonials), "Retailer_Doc_Temp",
 -- "Retailer_Profile_Change", "VW_Retailer_CardPoints" (PAYBACK cards).
 
@@ -27,7 +27,7 @@ CREATE TABLE "PB_Enrollment_Log" ("RecordID" serial PRIMARY KEY, "Retailer_id" c
   "Token" citext, "LoyCardNumber" citext, "EnrollmentCode" citext, "EnrollmentMessage" citext, "Createdby" citext,
   "CreatedOn" timestamp NOT NULL DEFAULT localtimestamp);
 
--- ---- J9 / J23: documents, photos, testimonials ----
+-- ---- Documents, photos, testimonials ----
 DROP FUNCTION IF EXISTS USP_GetRetailerDocuments;
 CREATE FUNCTION USP_GetRetailerDocuments(RetailerID citext) RETURNS TABLE ("DocType" citext, "URL" citext) LANGUAGE sql AS $$
   SELECT "coll_type", "coll_url" FROM "VW_bp_collaterals" WHERE "bp_id" = $1 ORDER BY "CreatedOn", "record_id" $$;
@@ -54,7 +54,7 @@ DROP FUNCTION IF EXISTS USP_SaveTest;
 CREATE FUNCTION USP_SaveTest(RetailerID citext, Channel citext, Coll_url citext, Coll_details citext) RETURNS integer LANGUAGE sql AS $$
   SELECT collateral_add($1, $2, 'Testimonial', $3, $4) $$;
 
--- ---- J10: DOB / PAN ----
+-- ---- DOB / PAN ----
 DROP FUNCTION IF EXISTS USP_Check_RetailerDOB_Valid;
 CREATE FUNCTION USP_Check_RetailerDOB_Valid(RetailerId citext) RETURNS TABLE ("PanStatus" citext, "dobStatus" citext, "FirmType" citext)
   LANGUAGE sql AS $$
@@ -101,7 +101,7 @@ BEGIN
   Result := '1'; rows_affected := 1;
 END $$;
 
--- ---- J10: Google Pay / UPI, WhatsApp ----
+-- ---- Google Pay / UPI, WhatsApp ----
 -- Status 1 when another retailer already uses the Google Pay number (ValueType 1) or UPI id (other ValueType).
 DROP FUNCTION IF EXISTS USP_CheckGooglePayUPI;
 CREATE FUNCTION USP_CheckGooglePayUPI(Retailer_ID citext, ValueType integer, Value citext) RETURNS TABLE ("Status" integer, "Message" citext)
@@ -133,7 +133,7 @@ BEGIN
   END IF;
 END $$;
 
--- ---- J12: tagging and location ----
+-- ---- Tagging and location ----
 DROP FUNCTION IF EXISTS AddRetailerTaggng;
 CREATE FUNCTION AddRetailerTaggng(RetaileID citext, Contribution_Tag citext, Contribution_Tag_Year citext, CreatedBy citext)
   RETURNS integer LANGUAGE sql AS $$
@@ -162,7 +162,7 @@ CREATE FUNCTION USP_UpdateRetailerLocation(Retailer_ID citext, Longitude citext,
   WITH u AS (UPDATE "Retailer_Master" SET "bp_long" = $2, "bp_lati" = $3, "ModifiedOn" = localtimestamp WHERE "Retailer_id" = $1
     RETURNING 1) SELECT count(*)::integer FROM u $$;
 
--- ---- J11: verification ----
+-- ---- Verification ----
 -- Retailers not yet approved in a territory or sub-territory (CP or SEED).
 DROP FUNCTION IF EXISTS USP_SelectRetailerStatus;
 CREATE FUNCTION USP_SelectRetailerStatus(Code citext) RETURNS TABLE ("Retailer_id" citext, "Name" citext, "Firm_Name" citext,
@@ -213,7 +213,7 @@ DROP FUNCTION IF EXISTS USP_CheckRetailerPBCardNoBeforeCallingPBEnrollment;
 CREATE FUNCTION USP_CheckRetailerPBCardNoBeforeCallingPBEnrollment(RetailerID citext) RETURNS SETOF integer LANGUAGE sql AS $$
   SELECT (coalesce(retailer_card($1), '') <> '')::integer $$;
 
--- ---- J11: PAYBACK enrolment (PBAPIConsumption.MemberEnrollment) ----
+-- ---- PAYBACK enrolment (PBAPIConsumption.MemberEnrollment) ----
 DROP FUNCTION IF EXISTS USP_GetRetailerDetailsForPaybackEnrollment;
 CREATE FUNCTION USP_GetRetailerDetailsForPaybackEnrollment(Retailer_id citext, Environment citext) RETURNS TABLE (
     "PromotionalId" integer, "SourcedAssociationId" integer, "PhysicalCardTypeId" integer, "MemberCardTypeId" integer,
@@ -243,7 +243,7 @@ BEGIN
   rows_affected := 1;
 END $$;
 
--- ---- J11: profile approval ----
+-- ---- Profile approval ----
 -- Raw ADO (all text): the retailer's PAYBACK demographics as they are now.
 DROP FUNCTION IF EXISTS USP_getRetailerDetailsForProfileUpdate;
 CREATE FUNCTION USP_getRetailerDetailsForProfileUpdate(RetailerID citext) RETURNS TABLE ("RetailerID" text, "PINCode" text,

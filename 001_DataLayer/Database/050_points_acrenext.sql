@@ -1,4 +1,4 @@
--- J26 redeem points (PAYBACK / Zillion transfer), J27 AcreNext farmer sales, and the app's device
+-- Redeem points (PAYBACK / Zillion transfer), AcreNext farmer sales, and the app's device
 -- headers (Clp_Cust_HeaderRequst, checked by Utility.AuthenticateUserLogin for any operation).
 SET client_min_messages = warning;
 

@@ -1,4 +1,4 @@
--- J2-J6: app content (splash images, marketing tools, documents), partner SDK look-up of a CP worker,
+-- App content (splash images, marketing tools, documents), partner SDK look-up of a CP worker,
 -- profile settings, the visits dashboard. The other dashboard, pending-task and notification sets read
 -- the plain tables of 010 (VW_ETQR_Dashboard, VW_User_Dashboard, VW_Dist_Sales_Detail, VW_Product,
 -- VW_Pending_tasks, VW_Pending_tasks_Retailer_Master, WV_Notifications): master data, no writer here.

@@ -1,4 +1,4 @@
--- J13 visits and visit commentary; J14 pre-call brief and retailer points.
+-- Visits and visit commentary; pre-call brief and retailer points.
 
 -- Visits: VW_Visits is the base table (visit_id generated); who last changed a visit, and the
 -- gift-catalogue / PAYBACK-card answers a visit commentary records.

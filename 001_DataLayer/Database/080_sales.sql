@@ -1,4 +1,4 @@
--- J15 sales entry, J16 sales validation.
+-- Sales entry, sales validation.
 -- Retailer sales: VW_Retailer_Sales is the base table (one line per retailer, distributor, month,
 -- product; Quntity = the total quantity). Products (VW_Product), the months open for entry
 -- (VW_Sales_Entry_For), NAV (distributor invoice) quantities (VW_Dist_Sales_Detail, sd_type 'NAV'),
@@ -50,7 +50,7 @@ CREATE OR REPLACE FUNCTION sales_month_validated(dist citext, tcode citext, mont
     WHERE "Dist_code" = $1 AND coalesce("TerritoryCode", '') = coalesce($2, '') AND "RecordStatus"
       AND "Year" = extract(year FROM $3) AND "L1_Month" >= $3) $$;
 
--- ---- J15 sales entry ----
+-- ---- Sales entry ----
 
 -- Whether a retailer's sales for a month may be entered: NOT-EXISTS (not mapped to the distributor),
 -- PENDING (a profile change awaits approval), VALIDATED (the month is validated), NOT-VERIFIED
@@ -113,7 +113,7 @@ CREATE FUNCTION USP_SALESSEARCH_SIOAPPFORPRODUCT(RETAILERID citext, EntryDate ci
   WHERE p."Prod_company" = 'RALTEVIO' AND p.prod_status
   ORDER BY p.prod_id $$;
 
--- ---- J16 sales validation ----
+-- ---- Sales validation ----
 
 DROP FUNCTION IF EXISTS USP_SelectYearFrom2012ToCurrentYear();
 CREATE FUNCTION USP_SelectYearFrom2012ToCurrentYear() RETURNS TABLE("Year" integer) LANGUAGE sql AS $$

@@ -1,8 +1,8 @@
--- J17-J22: competitor sales, complaints, interactions, greetings, distributors, quantity calculator.
+-- Competitor sales, complaints, interactions, greetings, distributors, quantity calculator.
 -- Products (VW_Product), complaints, interactions, points and the gift catalogue are master data
 -- the call centre / back office keeps; tests insert them.
 
--- J17 competitor sales: one row per brand a retailer sells; Brand_Id is a VW_Product.prod_id.
+-- Competitor sales: one row per brand a retailer sells; Brand_Id is a VW_Product.prod_id.
 DROP TABLE IF EXISTS "VW_CompetitorSales";
 DROP SEQUENCE IF EXISTS "CompetitorSales_AutoID";
 CREATE SEQUENCE "CompetitorSales_AutoID";
@@ -35,7 +35,7 @@ CREATE OR REPLACE FUNCTION USP_GetCompetitorSalesDetails(RetailerID citext, Cont
   WHERE c."RetailerId" = $1 AND c."Context" = $2
   ORDER BY c."AutoID" $$;
 
--- J20 greetings: birthdays (Retailer_DoB) and wedding anniversaries of the retailers a user looks
+-- Greetings: birthdays (Retailer_DoB) and wedding anniversaries of the retailers a user looks
 -- after, dated in the current year.
 DO $$ BEGIN
   IF (SELECT relkind FROM pg_class WHERE relname = 'VW_Greetings' AND relnamespace = 'public'::regnamespace) = 'r'
@@ -53,7 +53,7 @@ CREATE OR REPLACE VIEW "VW_Greetings" AS
                              (r."Wed_aniversary"::date, 'Anniversary', 'wishing you a very happy wedding anniversary.')) e(d, ev, msg)
   WHERE e.d IS NOT NULL;
 
--- J21 distributors: a distributor serves the territories of "VW_Dist_Mapping_New_Dist" (master data,
+-- Distributors: a distributor serves the territories of "VW_Dist_Mapping_New_Dist" (master data,
 -- with its field users); the latest sales validation there gives verified_till and Validation_ID.
 DROP FUNCTION IF EXISTS spGetDistributorList_SIO_New, spGetDistributorListNew, distributors_in;
 DROP TYPE IF EXISTS distributor_row;

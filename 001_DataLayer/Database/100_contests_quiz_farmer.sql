@@ -1,4 +1,4 @@
--- J24 3-D and display contests, J25 quiz, J28 farmer data and CEP dashboard, J29 CP business charts.
+-- 3-D and display contests, quiz, farmer data and CEP dashboard, CP business charts.
 -- Builds on the retailer core (030: Retailer_Master, BP_Program, VW_BP_RET_THREE_D_CONTEST/_DISPLAY_CONTEST)
 -- and the AcreNext sales of 050 (AcreNext_Sales, AcreNext_Product).
 SET client_min_messages = warning;

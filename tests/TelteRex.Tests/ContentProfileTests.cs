@@ -6,7 +6,7 @@ using Xunit;
 
 namespace TelteRex.Tests
 {
-    /// <summary>J2 app content, J3 partner SDK look-up, J4 profile and settings, J5 dashboards, J6 tasks and notifications.</summary>
+    /// <summary>App content, partner SDK look-up, profile and settings, dashboards, tasks and notifications.</summary>
     public class ContentProfileTests
     {
         static string[] Names(JToken list, string field) { return list.Select(x => (string)x[field]).ToArray(); }

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace TelteRex.Tests
 {
-    /// <summary>J24 3-D and display contests, J25 quiz, J28 farmer data and CEP dashboard, J29 CP business charts.</summary>
+    /// <summary>3-D and display contests, quiz, farmer data and CEP dashboard, CP business charts.</summary>
     public class ContestQuizTests
     {
         const string R = "Retailer.svc/";

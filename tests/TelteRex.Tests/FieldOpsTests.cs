@@ -6,7 +6,7 @@ using Xunit;
 
 namespace TelteRex.Tests
 {
-    /// <summary>J17 competitor data, J18 complaints, J19 interactions, J20 greetings, J21 distributors, J22 quantity calculator.</summary>
+    /// <summary>Competitor data, complaints, interactions, greetings, distributors, quantity calculator.</summary>
     public class FieldOpsTests
     {
         /// <summary>A sign-in user and a retailer it looks after (master data).</summary>

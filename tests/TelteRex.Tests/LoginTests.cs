@@ -2,7 +2,7 @@ using Xunit;
 
 namespace TelteRex.Tests
 {
-    /// <summary>J1 sign in and account.</summary>
+    /// <summary>Sign in and account.</summary>
     public class LoginTests
     {
         [Fact]

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace TelteRex.Tests
 {
-    /// <summary>J26 redeem points (PAYBACK / Zillion transfer) and J27 AcreNext farmer sales.</summary>
+    /// <summary>Redeem points (PAYBACK / Zillion transfer) and AcreNext farmer sales.</summary>
     public class PointsTests
     {
         // PartnerAuthKey "partner-secret" encrypted with the private key "pk-test" (PBE MD5/DES, as PBEncryptionDecryption reads it).
@@ -82,7 +82,7 @@ namespace TelteRex.Tests
             Assert.Equal(10, Local(noCard));
         }
 
-        // ---- J27 AcreNext ----
+        // ---- AcreNext ----
 
         /// <summary>A retailer with an app device registered (Clp_Cust_HeaderRequst) and the headers the app sends.</summary>
         static string[] Device(string retailer)

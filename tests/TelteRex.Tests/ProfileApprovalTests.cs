@@ -5,7 +5,7 @@ using Xunit;
 
 namespace TelteRex.Tests
 {
-    /// <summary>J11 retailer verification and profile approval (PAYBACK enrolment through the PAYBACK replacement).</summary>
+    /// <summary>Retailer verification and profile approval (PAYBACK enrolment through the PAYBACK replacement).</summary>
     public class ProfileApprovalTests
     {
         const string P = "ProfileApproval.svc/";

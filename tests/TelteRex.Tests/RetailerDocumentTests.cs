@@ -7,7 +7,7 @@ using Xunit;
 
 namespace TelteRex.Tests
 {
-    /// <summary>J9 documents and images, J10 KYC and payout identity, J12 tagging and location, J23 testimonials.</summary>
+    /// <summary>Documents and images, KYC and payout identity, tagging and location, testimonials.</summary>
     public class RetailerDocumentTests
     {
         const string R = "Retailer.svc/";

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace TelteRex.Tests
 {
-    /// <summary>J7 my retailers (list, search, look-up) and J8 retailer master (add, update, get, look-ups, duplicate checks).</summary>
+    /// <summary>My retailers (list, search, look-up) and retailer master (add, update, get, look-ups, duplicate checks).</summary>
     public class RetailerMasterTests
     {
         static string Mobile() { return (8000000000L + Site.Unique()).ToString(); }
@@ -39,7 +39,7 @@ namespace TelteRex.Tests
         static string RootsId(JObject enrolled) { return Regex.Match((string)enrolled["response"], @"ROOTS ID: (\d+)").Groups[1].Value; }
 
         [Fact]
-        public void J7_ARetailerAddedByAUserIsListedSearchedAndFoundByMobile()
+        public void ARetailerAddedByAUserIsListedSearchedAndFoundByMobile()
         {
             var user = new TestUser();
             string mobile = Mobile(), firm = "KisanSeva" + Site.Unique();
@@ -60,7 +60,7 @@ namespace TelteRex.Tests
         }
 
         [Fact]
-        public void J8_AnEnrolmentIsReadBackAndAnEditChangesItHereAtPaybackAndAtQc()
+        public void AnEnrolmentIsReadBackAndAnEditChangesItHereAtPaybackAndAtQc()
         {
             var user = new TestUser();
             var area = Area(user);

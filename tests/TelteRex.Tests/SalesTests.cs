@@ -5,7 +5,7 @@ using Xunit;
 
 namespace TelteRex.Tests
 {
-    /// <summary>J15 sales entry, J16 sales validation.</summary>
+    /// <summary>Sales entry, sales validation.</summary>
     public class SalesTests
     {
         static readonly int Year = DateTime.Now.Year - 1;

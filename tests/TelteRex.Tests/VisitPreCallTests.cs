@@ -7,7 +7,7 @@ using Xunit;
 
 namespace TelteRex.Tests
 {
-    /// <summary>J13 visits and visit commentary; J14 pre-call brief and retailer points.</summary>
+    /// <summary>Visits and visit commentary; pre-call brief and retailer points.</summary>
     public class VisitPreCallTests
     {
         static readonly int Year = DateTime.Now.Year;

@@ -246,7 +246,7 @@ namespace DataLayer.Models
                     fileName2 = mobile + "_" + docType.ToString() + "_" + DateTime.Now.ToString("yyyyMMddHHmmssfff");
                     fileName = fileName2 + ext;
 
-                    // 1️⃣ Save locally first
+                    // Save locally first
                     tempWebRootPath = Path.Combine(HostingEnvironment.ApplicationPhysicalPath, "RetailerDocumentTemp/"); // MapPath needs an HttpContext, which Mono gives no WCF operation
                     if (!Directory.Exists(tempWebRootPath))
                         Directory.CreateDirectory(tempWebRootPath);
@@ -264,13 +264,13 @@ namespace DataLayer.Models
                     if (!uploadResult.ToLower().Contains("successfully"))
                         throw new Exception("File upload failed.");
 
-                    // 3️⃣ Delete temp file after upload
+                    // Delete temp file after upload
                     if (File.Exists(tempFilePath))
                     {
                         File.Delete(tempFilePath);
                     }
 
-                    // 4️⃣ Save DB record
+                    // Save DB record
                     using (RC_MobileEntities rc = new RC_MobileEntities())
                     {
                         rc.USP_SaveDoc_Retailer_Img(mobile, fileName, docType);
