@@ -21,8 +21,8 @@ namespace TelteRex
             }
             if (user != null && user.ResponseCode == ResponseCode.Success)
             {
-                DistributorModel _complaints = new DistributorModel();
-                return _complaints.GetDistributorList(PincodeData, PageIndex);
+                DistributorModel _distributor = new DistributorModel();
+                return _distributor.GetDistributorList(PincodeData, PageIndex);
             }
             else
             {
@@ -46,8 +46,8 @@ namespace TelteRex
             }
             if (user != null && user.ResponseCode == ResponseCode.Success)
             {
-                DistributorModel _complaints = new DistributorModel();
-                return _complaints.GetDistributor(PincodeData);
+                DistributorModel _distributor = new DistributorModel();
+                return _distributor.GetDistributor(PincodeData);
             }
             else
             {
@@ -88,8 +88,8 @@ namespace TelteRex
             }
             if (user != null && user.ResponseCode == ResponseCode.Success)
             {
-                DistributorModel _complaints = new DistributorModel();
-                return _complaints.GetDistributorListSearch(PincodeData, SearchFilter);
+                DistributorModel _distributor = new DistributorModel();
+                return _distributor.GetDistributorListSearch(PincodeData, SearchFilter);
             }
             else
             {
@@ -105,8 +105,8 @@ namespace TelteRex
             var user = Utility.AuthenticateUserdetail(System.ServiceModel.Web.WebOperationContext.Current.IncomingRequest);
             if (user != null && user.ResponseCode == ResponseCode.Success)
             {
-                DistributorModel _complaints = new DistributorModel();
-                return _complaints.GetDistributorListByPincode(pincode);
+                DistributorModel _distributor = new DistributorModel();
+                return _distributor.GetDistributorListByPincode(pincode);
             }
             else
             {

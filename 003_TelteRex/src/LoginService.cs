@@ -25,109 +25,109 @@ namespace TelteRex
         public ClientResponse<UserEntity> AuthenticateActiveStatus(int User_Id)
         {
             var authuser = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
-            ClientResponse<UserEntity> ll = new ClientResponse<UserEntity>();
+            ClientResponse<UserEntity> response = new ClientResponse<UserEntity>();
             if (authuser != null && authuser.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
-                ll = new LoginModel().AuthenticateActiveStatus(User_Id);
+                response = new LoginModel().AuthenticateActiveStatus(User_Id);
             }
-            else { ll.ResponseMessage = authuser.ResponseMessage; }
+            else { response.ResponseMessage = authuser.ResponseMessage; }
 
-            return ll;
+            return response;
         }
         
         public ClientResponse<GetCPWorker> AuthenticateUserSDK(int param_type, string param_value)
         {
             var authuser = Utility.AuthenticateUserdetailSDK(WebOperationContext.Current.IncomingRequest);
-            ClientResponse<GetCPWorker> ll = new ClientResponse<GetCPWorker>();
+            ClientResponse<GetCPWorker> response = new ClientResponse<GetCPWorker>();
             if (authuser != null && authuser.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
-                ll = new CPWorkerModel().GetCPWorkerDetails(param_type,param_value);
+                response = new CPWorkerModel().GetCPWorkerDetails(param_type,param_value);
             }
-            else { ll.ResponseMessage = authuser.ResponseMessage; }
+            else { response.ResponseMessage = authuser.ResponseMessage; }
 
-            return ll;
+            return response;
         }
 
         public ClientResponse<string> UserLoginDetails(LoginUserDetails _LD)
         {
             var authuser = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
-            ClientResponse<string> ll = new ClientResponse<string>();
+            ClientResponse<string> response = new ClientResponse<string>();
             if (authuser != null && authuser.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
-                ll = new LoginModel().UserLoginDetails(_LD);
+                response = new LoginModel().UserLoginDetails(_LD);
             }
-            else { ll.ResponseMessage = authuser.ResponseMessage; }
+            else { response.ResponseMessage = authuser.ResponseMessage; }
 
-            return ll;
+            return response;
         }
 
        public ClientResponse<List<GetSplashImages>> GetSplashImages()
         {
             var authuser = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
           
-            ClientResponse<List<GetSplashImages>> ll = new ClientResponse<List<GetSplashImages>>();
+            ClientResponse<List<GetSplashImages>> response = new ClientResponse<List<GetSplashImages>>();
             if (authuser != null && authuser.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
-                ll = new LoginModel().GetSplashImages();
+                response = new LoginModel().GetSplashImages();
             }
-            else { ll.ResponseMessage = authuser.ResponseMessage; }
+            else { response.ResponseMessage = authuser.ResponseMessage; }
 
-            return ll;
+            return response;
         }
 
         public ClientResponse<GetMarketingDetails> GetMarketingTools()
         {
             var authuser = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
 
-            ClientResponse<GetMarketingDetails> ll = new ClientResponse<GetMarketingDetails>();
+            ClientResponse<GetMarketingDetails> response = new ClientResponse<GetMarketingDetails>();
             if (authuser != null && authuser.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
-                ll = new LoginModel().GetMarketingTools();
+                response = new LoginModel().GetMarketingTools();
             }
-            else { ll.ResponseMessage = authuser.ResponseMessage; }
+            else { response.ResponseMessage = authuser.ResponseMessage; }
 
-            return ll;
+            return response;
         }
 
         public ClientResponse<GetMarketingDetails> GetMarketingToolsStateWise(string type, string ID)
         {
             var authuser = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
 
-            ClientResponse<GetMarketingDetails> ll = new ClientResponse<GetMarketingDetails>();
+            ClientResponse<GetMarketingDetails> response = new ClientResponse<GetMarketingDetails>();
             if (authuser != null && authuser.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
-                ll = new LoginModel().GetMarketingToolsStateWise(type, ID);
+                response = new LoginModel().GetMarketingToolsStateWise(type, ID);
             }
-            else { ll.ResponseMessage = authuser.ResponseMessage; }
+            else { response.ResponseMessage = authuser.ResponseMessage; }
 
-            return ll;
+            return response;
         }
 
         public ClientResponse<int> GetLatestAppVersionControl(string VersionCode)
         {
             var authuser = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
 
-            ClientResponse<int> ll = new ClientResponse<int>();
+            ClientResponse<int> response = new ClientResponse<int>();
             if (authuser != null && authuser.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
-                ll = new LoginModel().GetLatestAppVersionControl(VersionCode);
+                response = new LoginModel().GetLatestAppVersionControl(VersionCode);
             }
-            else { ll.ResponseMessage = authuser.ResponseMessage; }
+            else { response.ResponseMessage = authuser.ResponseMessage; }
 
-            return ll;
+            return response;
         }
         public ClientResponse<MarketingToolsScheme> GetMarketingToolsScheme(string type, string ID)
         {
             var authuser = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
 
-            ClientResponse<MarketingToolsScheme> ll = new ClientResponse<MarketingToolsScheme>();
+            ClientResponse<MarketingToolsScheme> response = new ClientResponse<MarketingToolsScheme>();
             if (authuser != null && authuser.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
-                ll = new LoginModel().GetMarketingToolsScheme(type, ID);
+                response = new LoginModel().GetMarketingToolsScheme(type, ID);
             }
-            else { ll.ResponseMessage = authuser.ResponseMessage; }
+            else { response.ResponseMessage = authuser.ResponseMessage; }
 
-            return ll;
+            return response;
         }
     }
 }

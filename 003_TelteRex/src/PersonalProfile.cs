@@ -12,80 +12,80 @@ namespace TelteRex
         public ClientResponse<PersonalProfileEntity> GetPersonalProfileDetails(int User_Id)
         {
             var authuser = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
-            ClientResponse<PersonalProfileEntity> ll = new ClientResponse<PersonalProfileEntity>();
+            ClientResponse<PersonalProfileEntity> response = new ClientResponse<PersonalProfileEntity>();
             if (authuser != null && authuser.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
-                ll = new PersonalProfileModel().GetPersonalProfileDetails(User_Id);
+                response = new PersonalProfileModel().GetPersonalProfileDetails(User_Id);
             }
-            else { ll.ResponseMessage = authuser.ResponseMessage; }
+            else { response.ResponseMessage = authuser.ResponseMessage; }
 
-            return ll;
+            return response;
 
         }
 
         public ClientResponse<string> UpdatePersonalProfile(PersonalProfileDetails pp)
         {
             var authuser = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
-            ClientResponse<string> ll = new ClientResponse<string>();
+            ClientResponse<string> response = new ClientResponse<string>();
             if (authuser != null && authuser.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
-                ll = new PersonalProfileModel().UpdatePersonalProfile(pp);
+                response = new PersonalProfileModel().UpdatePersonalProfile(pp);
             }
-            else { ll.ResponseMessage = authuser.ResponseMessage; }
+            else { response.ResponseMessage = authuser.ResponseMessage; }
 
-            return ll;
+            return response;
         }
 
         public ClientResponse<string> AddProfileSetting(ProfileSettingEntity PE)
         {
             var authuser = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
-            ClientResponse<string> ll = new ClientResponse<string>();
+            ClientResponse<string> response = new ClientResponse<string>();
             if (authuser != null && authuser.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
-                ll = new ProfileSettingModel().AddProfileSetting(PE);
+                response = new ProfileSettingModel().AddProfileSetting(PE);
             }
-            else { ll.ResponseMessage = authuser.ResponseMessage; }
+            else { response.ResponseMessage = authuser.ResponseMessage; }
 
-            return ll;
+            return response;
         }
 
         public ClientResponse<ProfileSettingEntity> GetProfileSetting(int UserId)
         {
             var authuser = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
-            ClientResponse<ProfileSettingEntity> ll = new ClientResponse<ProfileSettingEntity>();
+            ClientResponse<ProfileSettingEntity> response = new ClientResponse<ProfileSettingEntity>();
             if (authuser != null && authuser.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
-                ll = new ProfileSettingModel().GetProfileSetting(UserId);
+                response = new ProfileSettingModel().GetProfileSetting(UserId);
             }
-            else { ll.ResponseMessage = authuser.ResponseMessage; }
+            else { response.ResponseMessage = authuser.ResponseMessage; }
 
-            return ll;
+            return response;
         }
 
         public ClientResponse<string> UploadPersonalProfilePic(string UserID, string Createdby, string Modifiedby, Stream stream)
         {
             var authuser = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
-            ClientResponse<string> ll = new ClientResponse<string>();
+            ClientResponse<string> response = new ClientResponse<string>();
             if (authuser != null && authuser.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
-                ll = new PersonalProfileModel().UploadPersonalProfilePic(UserID, Createdby, Modifiedby, stream);
+                response = new PersonalProfileModel().UploadPersonalProfilePic(UserID, Createdby, Modifiedby, stream);
             }
-            else { ll.ResponseMessage = authuser.ResponseMessage; }
+            else { response.ResponseMessage = authuser.ResponseMessage; }
 
-            return ll;
+            return response;
         }
 
         public ClientResponse<string> UpdatePassword(ChangePassword _CP)
         {
             var authuser = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
-            ClientResponse<string> ll = new ClientResponse<string>();
+            ClientResponse<string> response = new ClientResponse<string>();
             if (authuser != null && authuser.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
-                ll = new PersonalProfileModel().UpdatePassword(_CP);
+                response = new PersonalProfileModel().UpdatePassword(_CP);
             }
-            else { ll.ResponseMessage = authuser.ResponseMessage; }
+            else { response.ResponseMessage = authuser.ResponseMessage; }
 
-            return ll;
+            return response;
         }
     }
 }

@@ -12,28 +12,28 @@ namespace TelteRex
         public ClientResponse<ProfileApprovalEntity> GetProfileApprovalList(int User_Id)
         {
             var authuser = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
-            ClientResponse < ProfileApprovalEntity > ll = new ClientResponse < ProfileApprovalEntity >();
+            ClientResponse < ProfileApprovalEntity > response = new ClientResponse < ProfileApprovalEntity >();
             if (authuser != null && authuser.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
-                 ll = new ProfileApprovalModel().GetProfileApprovalList(User_Id);
+                 response = new ProfileApprovalModel().GetProfileApprovalList(User_Id);
             }
-            else { ll.ResponseMessage = authuser.ResponseMessage; }
+            else { response.ResponseMessage = authuser.ResponseMessage; }
 
-            return ll;
+            return response;
 
         }
 
         public ClientResponse<string> ProfileApprovalAction(ProfieApprovalDetailEntity _AE)
         {
             var authuser = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
-            ClientResponse<string> ll = new ClientResponse<string>();
+            ClientResponse<string> response = new ClientResponse<string>();
             if (authuser != null && authuser.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
-                ll = new ProfileApprovalModel().ProfileApprovalAction(_AE);
+                response = new ProfileApprovalModel().ProfileApprovalAction(_AE);
             }
-            else { ll.ResponseMessage = authuser.ResponseMessage; }
+            else { response.ResponseMessage = authuser.ResponseMessage; }
 
-            return ll;
+            return response;
         }
     }
 }

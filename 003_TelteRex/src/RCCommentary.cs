@@ -13,14 +13,14 @@ namespace TelteRex
         { 
 
             var authuser = Utility.AuthenticateUserdetail(WebOperationContext.Current.IncomingRequest);
-            ClientResponse<string> ll = new ClientResponse<string>();
+            ClientResponse<string> response = new ClientResponse<string>();
             if (authuser != null && authuser.ResponseCode == RalteVio.Entities.Enums.ResponseCode.Success)
             {
-                ll = new RcCommentary().RcCommentaryInsert(_RC);
+                response = new RcCommentary().RcCommentaryInsert(_RC);
             }
-            else { ll.ResponseMessage = authuser.ResponseMessage; }
+            else { response.ResponseMessage = authuser.ResponseMessage; }
 
-            return ll;
+            return response;
         }
 
     }

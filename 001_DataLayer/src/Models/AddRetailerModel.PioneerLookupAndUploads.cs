@@ -142,7 +142,7 @@ namespace DataLayer.Models
                     return Response;
                 }
 
-                Response.IsStatus = true; ;
+                Response.IsStatus = true;
                 Response.Response = fileName2 + ext;
                 Response.ResponseCode = ResponseCode.Success;
                 Response.ResponseMessage = ResponseCode.Success.ToString();
@@ -205,7 +205,7 @@ namespace DataLayer.Models
                     return Response;
                 }
                 rDocDetails = new RetailerDocDetails() { FileName = fileName2 + ext, DocType = docType };
-                Response.IsStatus = true; ;
+                Response.IsStatus = true;
                 Response.Response = rDocDetails;
                 Response.ResponseCode = ResponseCode.Success;
                 Response.ResponseMessage = ResponseCode.Success.ToString();
@@ -292,7 +292,7 @@ namespace DataLayer.Models
                 else
                 {
                     Response.IsStatus = false;
-                    Response.ResponseCode = Response.ResponseCode = ResponseCode.Success;
+                    Response.ResponseCode = ResponseCode.Success;
                     Response.ResponseMessage = "Invalid file format.";
                 }
 

@@ -133,7 +133,7 @@ namespace DataLayer.Models
                 var fileext = parser.ContentType;
                 var data = parser.FileContents;
                 // Save the image to the server and remember the image path.
-                string extension = Path.GetExtension(filename); ;
+                string extension = Path.GetExtension(filename);
                 if (!string.IsNullOrEmpty(extension) && !MimeMapping.GetMimeMapping(extension).StartsWith("image/", StringComparison.OrdinalIgnoreCase))
                 {
                     _response.IsStatus = false;

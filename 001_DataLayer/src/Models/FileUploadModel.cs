@@ -71,7 +71,7 @@ namespace DataLayer.Models
             {
                 _objResp.IsStatus = false;
                 _objResp.ResponseCode = RalteVio.Entities.Enums.ResponseCode.Failed;
-                _objResp.ResponseMessage = ResponseCode.Failed.ToString(); ;
+                _objResp.ResponseMessage = ResponseCode.Failed.ToString();
                 _objResp.Response = null;
             }
             return _objResp;

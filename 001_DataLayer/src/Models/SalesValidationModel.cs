@@ -153,7 +153,7 @@ namespace DataLayer.Models
                         List<SaleValidationProductSaleDetails> _SaleValidationProductSaleDetails = new List<SaleValidationProductSaleDetails>();
                         // Only the count of months is used. It equals fromDate.Month, so a March
                         // date passes 3 to getData.
-                        string[] names = GetMonthTillDate((Convert.ToDateTime(fromDate.Value)));
+                        string[] names = GetMonthTillDate(fromDate.Value);
 
                         DataTable dtForValidation = getData(DistributorID, Convert.ToString(ValidationYear), Convert.ToInt16(names.Count()), User_ID);
                         entity._ValidationProductEntity.ForEach(q =>
@@ -204,14 +204,14 @@ namespace DataLayer.Models
                         }
 
                         entity._saleValidationDetails.CreatedBy = User_ID;
-                        entity._saleValidationDetails.CreatedOn = Convert.ToString(DateTime.Now.ToString());
+                        entity._saleValidationDetails.CreatedOn = DateTime.Now.ToString();
                         entity._saleValidationDetails.DistributorID = DistributorID;
                         entity._saleValidationDetails.L1_Month = "";
                         entity._saleValidationDetails.RecordStatus = "1";
                         entity._saleValidationDetails.User_Id = User_ID;
-                        entity._saleValidationDetails.ValidationDate = Convert.ToString(DateTime.Now.ToString());
+                        entity._saleValidationDetails.ValidationDate = DateTime.Now.ToString();
 
-                        entity._saleValidationDetails.Verifier_L1_Date = Convert.ToString(DateTime.Now.ToString());
+                        entity._saleValidationDetails.Verifier_L1_Date = DateTime.Now.ToString();
 
                         entity._saleValidationDetails.Verifier_L1 = User_ID;
                         entity._saleValidationDetails.Verifier_L2 = string.Empty;
@@ -303,7 +303,7 @@ namespace DataLayer.Models
                             entity._ValidationProductEntity.Add(_ValidationProduct);
                         }
                         List<SaleValidationProductSaleDetails> _SaleValidationProductSaleDetails = new List<SaleValidationProductSaleDetails>();
-                        string[] names = GetMonthTillDate((Convert.ToDateTime(fromDate.Value)));
+                        string[] names = GetMonthTillDate(fromDate.Value);
                         // The month count again equals fromDate.Month.
                         DataTable dt_ = getData(DistributorID, Convert.ToString(ValidationYear), Convert.ToInt16(names.Count()), User_ID);
                         entity._ValidationProductEntity.ForEach(q =>
@@ -574,7 +574,7 @@ namespace DataLayer.Models
                     // row throws on .verified_till; both end in the ExceptionOccur response.
                     verifiedTill = "1, " + verifiedTill.Substring(0, 3) + " 20" + verifiedTill.Substring(4);
                     if (!string.IsNullOrEmpty(verifiedTill)) fromDate = Convert.ToDateTime(verifiedTill);
-                    var dtForValidation = GetMonthList((Convert.ToDateTime(fromDate)));
+                    var dtForValidation = GetMonthList(fromDate);
                     foreach (var str in dtForValidation)
                     {
                         DropDownEntityList _saleValidationFor = new DropDownEntityList();
