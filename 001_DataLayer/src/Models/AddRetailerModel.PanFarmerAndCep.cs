@@ -63,17 +63,10 @@ namespace DataLayer.Models
                         // one-item array.
                         if (item.FirmType != null)
                         {
-                            if (item.FirmType.Contains(","))
-                            {
-                                // StringSplitOptions.None keeps empty entries, so "A,,B" gives
-                                // three items, one of them empty.
-                                string[] strFirmTypes = item.FirmType.Split(new string[] { "," }, StringSplitOptions.None);
-                                MyPenDetails_.FirmType = strFirmTypes;
-                            }
-                            else
-                            {
-                                MyPenDetails_.FirmType = new string[] { item.FirmType };
-                            }
+                            // StringSplitOptions.None keeps empty entries, so "A,,B" gives
+                            // three items, one of them empty.
+                            string[] strFirmTypes = item.FirmType.Split(new string[] { "," }, StringSplitOptions.None);
+                            MyPenDetails_.FirmType = strFirmTypes;
                         }
                         MyPenDetails_.PanNumber = item.pan_number;
                         if (string.IsNullOrEmpty(MyPenDetails_.PanNumber))
