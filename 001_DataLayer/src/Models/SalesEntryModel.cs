@@ -278,8 +278,7 @@ namespace DataLayer.Models
                             {
                                 DateTime? EntryDate = null;
                                 DateTime? ToDate = null;
-                                if (item.Date != null)
-                                    EntryDate = Convert.ToDateTime(item.Date);
+                                EntryDate = Convert.ToDateTime(item.Date);
                                 ToDate = new DateTime(EntryDate.Value.Year, EntryDate.Value.Month, 1);
 
                                 context.USP_SaveRetailerSales(item.Retailer_Sales_ID, item.Dis_code, item.RetailerId, ToDate, item.ProductId, item.TotalQty, item.ScanQty, item.InputQty, lstrclogin, lstrclogin);
