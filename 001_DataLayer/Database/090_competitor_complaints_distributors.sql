@@ -75,11 +75,11 @@ CREATE FUNCTION distributors_in(territories citext[], filter citext) RETURNS SET
   ORDER BY d.bp_name, t."TerritoryCode" $$;
 
 -- TerritoryCode: the user's territories as one comma-separated list ("T1,T2,").
-CREATE FUNCTION spGetDistributorList_SIO_New(TerritoryCode citext) RETURNS SETOF distributor_row LANGUAGE sql AS $$
-  SELECT * FROM distributors_in(string_to_array(trim(BOTH ',' FROM $1), ',')::citext[], NULL) $$;
-
 CREATE FUNCTION spGetDistributorListNew(TerritoryCode citext, SearchFilter citext) RETURNS SETOF distributor_row LANGUAGE sql AS $$
   SELECT * FROM distributors_in(string_to_array(trim(BOTH ',' FROM $1), ',')::citext[], nullif($2, '')) $$;
+
+CREATE FUNCTION spGetDistributorList_SIO_New(TerritoryCode citext) RETURNS SETOF distributor_row LANGUAGE sql AS $$
+  SELECT * FROM spGetDistributorListNew($1, NULL) $$;
 
 -- Active distributors covering a pincode (through its sub-territories).
 DROP FUNCTION IF EXISTS USP_GetDistributorList;
