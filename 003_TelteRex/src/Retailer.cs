@@ -1381,6 +1381,8 @@ namespace TelteRex
                     if (!Directory.Exists(tempFolder)) Directory.CreateDirectory(tempFolder);
 
                     string tempFilePath = Path.Combine(tempFolder, Path.GetFileName(base64File));
+                    if (!AddRetailerModel.IsImageOrPdf(base64File, true))
+                        throw new InvalidDataException("Invalid file format.");
                     if (content.Contains(","))
                         content = content.Split(',')[1];
 

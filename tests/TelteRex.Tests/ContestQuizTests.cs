@@ -46,6 +46,8 @@ namespace TelteRex.Tests
             var noFile = Site.Send(HttpMethod.Post, R + "UploadDocumentThreeDContest/?RetailerID=" + retailer, new StringContent("no file"), user);
             Assert.Equal("Invalid file format.", (string)noFile["message"]);
             Assert.False((bool)noFile["status"]);
+            var page = new MultipartFormDataContent { { new ByteArrayContent(new byte[] { 1, 2, 3 }), "file", "shelf.aspx" } };
+            Assert.Equal("Invalid file format.", (string)Site.Send(HttpMethod.Post, R + "UploadDocumentThreeDContest/?RetailerID=" + retailer, page, user)["message"]);
 
             var points = Site.Post(R + "InsertResponseThreeDContest/", new { RetailerID = retailer, UserID = user.Id.ToString(), ContestRound = round, AnsQ0 = 100.5m, AnsQ1 = 1, AnsQ2 = 7, image_URL = image, Lat = "12.9", Long = "77.5", Liquidation = 2500m, ProgramId = program }, user);
             Assert.Equal(60.25m, (decimal)points["response"]); // 100.5 x 0.5 + 1 x 10; a weightage that is no number counts 0

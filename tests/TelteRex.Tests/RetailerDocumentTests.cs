@@ -83,6 +83,8 @@ namespace TelteRex.Tests
 
             var noFile = Site.Send(HttpMethod.Post, R + "UploadRetailerDocuments/?mobile=7000000001&docType=2", new StringContent("plain text"), user);
             Assert.Equal("Invalid file format.", (string)noFile["message"]);
+            Assert.Equal("Invalid file format.", (string)Upload(R + "UploadRetailerDocuments/?mobile=7000000001&docType=2", user, "pan.aspx")["message"]);
+            Assert.Equal("Invalid file format.", (string)Site.Post(R + "UploadRetailerCommonDocuments/", new { FileName = "x.aspx", Base64File = Convert.ToBase64String(Png) }, user)["message"]);
             var badBase64 = Site.Post(R + "UploadRetailerCommonDocuments/", new { FileName = "x.png", Base64File = "not base64!" }, user);
             Assert.False((bool)badBase64["status"]);
             Assert.Contains("Base-64", (string)badBase64["message"]);

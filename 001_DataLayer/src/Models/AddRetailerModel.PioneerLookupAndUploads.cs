@@ -13,6 +13,7 @@ using System.IO;
 using System.Linq;
 using System.Net.Http;
 using System.Threading.Tasks;
+using System.Web;
 using System.Web.Hosting;
 using DataLayer.Utility;
 
@@ -108,6 +109,13 @@ namespace DataLayer.Models
             return fullPath;
         }
 
+        // The upload folders are served by the site, so only images (and for documents PDFs) are kept.
+        public static bool IsImageOrPdf(string name, bool pdfAllowed)
+        {
+            string mime = MimeMapping.GetMimeMapping("file" + Path.GetExtension(name));
+            return mime.StartsWith("image/", StringComparison.OrdinalIgnoreCase) || (pdfAllowed && mime == "application/pdf");
+        }
+
         public ClientResponse<string> UploadDocumentThreeDContest(string RetailerID, Stream stream)
         {
             ClientResponse<string> Response = new ClientResponse<string>();
@@ -118,7 +126,7 @@ namespace DataLayer.Models
             string ext = string.Empty;
             try
             {
-                if (parser.Success)
+                if (parser.Success && IsImageOrPdf(parser.Filename, false))
                 {
                     string filename = parser.Filename;
                     string contentType = parser.ContentType;
@@ -168,7 +176,7 @@ namespace DataLayer.Models
             string ext = string.Empty;
             try
             {
-                if (parser.Success)
+                if (parser.Success && IsImageOrPdf(parser.Filename, true))
                 {
                     log.Info("UploadRetailerDocuments: " + mobile + ": Doct Type : " + docType.ToString());
                     string filename = parser.Filename;
@@ -236,7 +244,7 @@ namespace DataLayer.Models
 
             try
             {
-                if (parser.Success)
+                if (parser.Success && IsImageOrPdf(parser.Filename, true))
                 {
                     log.Info("UploadRetailerDocuments : " + mobile + " DocType : " + docType.ToString());
 
