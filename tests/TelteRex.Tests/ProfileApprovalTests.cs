@@ -106,6 +106,16 @@ namespace TelteRex.Tests
             Assert.Equal("Kisan Agro Centre|New Road 5|Opp. Bank|Ward 3|Hassan", (string)Site.Sql("select concat_ws('|', \"Firm_Name\", \"Shop_Address1\", \"Shop_Address2\", " +
                 "\"Shop_Address3\", \"Shop_Address4\") from \"Retailer_Master\" where \"Retailer_id\" = @p0", retailer));
             Assert.Empty(Site.Get(P + "GetProfileApprovalList/?User_Id=" + user.Id, user)["response"]["CallCenterChanges"]);
+
+            decimal email = Request(user, "COR", retailer, "EMAIL", "", "hari@kisan.in");
+            Assert.Equal("Data Saved Sucessfully", (string)Act(user, "COR", retailer, email, "EMAIL", "hari@kisan.in")["response"]);
+            Assert.Equal("hari@kisan.in", (string)Site.Sql("select \"Email\"::text from \"Retailer_Master\" where \"Retailer_id\" = @p0", retailer));
+
+            string noCard = Retailer(user, "X");
+            Site.Sql("insert into \"VW_Retailer_CardPoints\" values (@p0, '', 1, null, 'ROOTS')", noCard);
+            decimal refused = Request(user, "COR", noCard, "Firm_Name", "Kisan Agro", "Kisan Mart");
+            Assert.Equal("Payback Card number of this retailer is not available.", (string)Act(user, "COR", noCard, refused, "Firm_Name", "Kisan Mart")["message"]);
+            Assert.Equal("Kisan Agro", (string)Site.Sql("select \"Firm_Name\"::text from \"Retailer_Master\" where \"Retailer_id\" = @p0", noCard));
         }
     }
 }

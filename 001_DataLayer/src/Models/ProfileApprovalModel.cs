@@ -268,6 +268,16 @@ namespace DataLayer.Models
                                     dtRetailer.Rows[0]["Primary_Mobile"].ToString(),
                                     dtRetailer.Rows[0]["Email"].ToString(),
                                     dtRetailer.Rows[0]["Retailer_DoB"].ToString());
+                            }
+                            if (dtPayback.Rows.Count > 0 && dtPayback.Rows[0]["PrincipalValue"].ToString().Length == 0)
+                            {
+                                cr.IsStatus = false;
+                                cr.ResponseCode = ResponseCode.Error;
+                                cr.ResponseMessage = "Payback Card number of this retailer is not available.";
+                                cr.Response = null;
+                            }
+                            else
+                            {
                                 using (RC_MobileEntities db = new RC_MobileEntities())
                                 {
                                     db.USP_ProfileApprovalAction(_AE.Type, _AE.Retailer_Id, dt, _AE.Field_name,
@@ -277,16 +287,6 @@ namespace DataLayer.Models
                                 cr.Response = "Data Saved Sucessfully";
                                 cr.ResponseCode = ResponseCode.Success;
                                 cr.ResponseMessage = "Success";
-                            }
-                            if (dtPayback.Rows.Count > 0)
-                            {
-                                if (dtPayback.Rows[0]["PrincipalValue"].ToString().Length == 0)
-                                {
-                                    cr.IsStatus = false;
-                                    cr.ResponseCode = ResponseCode.Error;
-                                    cr.ResponseMessage = "Payback Card number of this retailer is not available.";
-                                    cr.Response = null;
-                                }
                             }
                         }
                         else
@@ -309,15 +309,12 @@ namespace DataLayer.Models
                                 dtRetailer.Rows[0]["Primary_Mobile"].ToString(),
                                 dtRetailer.Rows[0]["Email"].ToString(),
                                 dtRetailer.Rows[0]["Retailer_DoB"].ToString());
-                            if (dtPayback.Rows.Count > 0)
+                            if (dtPayback.Rows.Count > 0 && dtPayback.Rows[0]["PrincipalValue"].ToString().Length == 0)
                             {
-                                if (dtPayback.Rows[0]["PrincipalValue"].ToString().Length == 0)
-                                {
-                                    cr.IsStatus = false;
-                                    cr.ResponseCode = ResponseCode.Error;
-                                    cr.ResponseMessage = "Payback Card number of this retailer is not available.";
-                                    cr.Response = null;
-                                }
+                                cr.IsStatus = false;
+                                cr.ResponseCode = ResponseCode.Error;
+                                cr.ResponseMessage = "Payback Card number of this retailer is not available.";
+                                cr.Response = null;
                             }
                             else
                             {
