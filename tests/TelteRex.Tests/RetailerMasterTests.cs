@@ -43,7 +43,7 @@ namespace TelteRex.Tests
         {
             var user = new TestUser();
             string mobile = Mobile(), firm = "KisanSeva" + Site.Unique();
-            var added = Site.Post("Retailer.svc/AddUpdateRetailer/", new { Firm_Name = firm, First_Name = "Suresh", Last_Name = "K", Primary_Mobile = mobile, State = "KA", PINCode = "560001", CreatedBy = user.Id.ToString(), RecordStatus = true }, user);
+            var added = Site.Post("Retailer.svc/AddUpdateRetailer/", new { Firm_Name = firm, First_Name = "Suresh", Last_Name = "K", Primary_Mobile = mobile, State = "KA", PINCode = "560001", CreatedBy = user.Id.ToString(), RecordStatus = true, OwnerShipType = "Partnership" }, user);
             string id = (string)added["response"];
             Site.Sql("insert into \"VW_bp_collaterals\" (bp_id, coll_type, coll_url) values (@p0, 'RetailerProfile', '/ProfileImage/' || @p0 || '.jpg')", id);
 
@@ -52,7 +52,8 @@ namespace TelteRex.Tests
             Assert.Empty(Site.Get("Retailer.svc/GetRetailerDetails/?UserID=" + user.Id + "&PageIndex=1", user)["response"]);
             Assert.Equal(id, (string)Site.Get("Retailer.svc/GetRetailerDetailsForSearch/?UserID=" + user.Id + "&SearchFilter=" + firm.Substring(1).ToLower() + "&PageIndex=0", user)["response"].Single()["_bp_id"]);
             Assert.Empty(Site.Get("Retailer.svc/GetRetailerDetailsForSearch/?UserID=" + user.Id + "&SearchFilter=nomatch&PageIndex=0", user)["response"]);
-            Assert.Equal(id, (string)Site.Get("Retailer.svc/GetRetailerSpecificDetails/?UserId=" + user.Id, user)["response"].Single()["Retailer_id"]);
+            var specific = Site.Get("Retailer.svc/GetRetailerSpecificDetails/?UserId=" + user.Id, user)["response"].Single();
+            Assert.Equal(new[] { id, "Partnership" }, new[] { (string)specific["Retailer_id"], (string)specific["OwnerShipType"] });
             Assert.Equal(id, (string)Site.Get("Retailer.svc/RetailerAuthentication/?MobileNo=" + mobile, user)["response"]["RetailerID"]);
             Assert.Equal(id, (string)Site.Get("Retailer.svc/GetRetailerInfoByMobileNumber/?PrimaryMobileNumber=" + mobile, user)["response"].Single()["RootsID"]);
             string today = DateTime.Now.ToString("yyyy-MM-dd");
@@ -151,6 +152,9 @@ namespace TelteRex.Tests
             var refused = Site.Post("Retailer.svc/AddUpdateRetailer/", new { Retailer_id = id, Firm_Name = "New Firm", First_Name = "A", Primary_Mobile = mobile, PINCode = "560003", RecordStatus = true }, user);
             Assert.Equal("Payback Card number of this retailer is not available.", (string)refused["message"]);
             Assert.Equal("560002", (string)Site.Get("Retailer.svc/GetRetailerData/?RetailerID=" + id, user)["response"]["PINCode"]);
+            Site.Sql("update \"VW_Retailer_CardPoints\" set \"CardNo\" = '7777' || @p0 where \"RetailerID\" = @p0", id);
+            Assert.Equal(id, (string)Site.Post("Retailer.svc/AddUpdateRetailer/", new { Retailer_id = id, Firm_Name = "New Firm", First_Name = "A", Primary_Mobile = mobile, PINCode = "560003", RecordStatus = true }, user)["response"]);
+            Assert.Equal("560003", (string)Site.Get("Retailer.svc/GetRetailerData/?RetailerID=" + id, user)["response"]["PINCode"]);
         }
 
         [Fact]

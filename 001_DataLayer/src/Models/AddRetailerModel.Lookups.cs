@@ -95,7 +95,7 @@ namespace DataLayer.Models
                     var list = context.VW_RETAILERS_DETAILS.Where(x => x.Emp_ID == userid).ToList();
                     _LstGetRetailer.AddRange(list.AsEnumerable().Select(item => new Entities.ServiceEntities.RetailerDetails
                     {
-                        OwnerShipType = item.bp_owner_name,
+                        OwnerShipType = item.bp_name_type,
                         Retailer_id = item.bp_id,
                         Firm_Name = item.bp_name,
                         Shop_Address1 = item.bp_add1,

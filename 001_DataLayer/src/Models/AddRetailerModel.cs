@@ -57,15 +57,12 @@ namespace DataLayer.Models
                         ProfileApprovalModel obj = new ProfileApprovalModel();
                         PBAPIConsumption Paybackobj = new PBAPIConsumption();
                         DataTable Distributoreresponse = obj.CheckProfileUpdateOfRetailer(_RetailerId, _PincodeObj, _DistrictObj, _StateObj, _AddressObj, _AddressObj1, _PrimaryMobileObj, _EmailObj, _DobObj);
-                        if (Distributoreresponse.Rows.Count > 0)
+                        if (Distributoreresponse.Rows.Count > 0 && Distributoreresponse.Rows[0]["PrincipalValue"].ToString().Length == 0)
                         {
-                            if (Distributoreresponse.Rows[0]["PrincipalValue"].ToString().Length == 0)
-                            {
-                                ClientResponse.IsStatus = false;
-                                ClientResponse.ResponseCode = ResponseCode.Failed;
-                                ClientResponse.ResponseMessage = "Payback Card number of this retailer is not available.";
-                                ClientResponse.Response = null;
-                            }
+                            ClientResponse.IsStatus = false;
+                            ClientResponse.ResponseCode = ResponseCode.Failed;
+                            ClientResponse.ResponseMessage = "Payback Card number of this retailer is not available.";
+                            ClientResponse.Response = null;
                         }
                         else
                         {
