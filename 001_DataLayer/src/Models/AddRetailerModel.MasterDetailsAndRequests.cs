@@ -315,6 +315,7 @@ namespace DataLayer.Models
             string PBPoints = string.Empty;
             bool valid = false;
             string ServiceNo = string.Empty;
+            bool IsEarnCredited = false;
             try
             {
                 if (string.IsNullOrEmpty(point.Points.ToString()) || point.Points <= 0)
@@ -381,6 +382,7 @@ namespace DataLayer.Models
                         {
                             foreach (var item in detailer)
                             {
+                                IsEarnCredited = false;
                                 var dt = DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss");
                                 string txnSettlementDate = dt;
                                 string txnDateTime = dt;
@@ -419,6 +421,7 @@ namespace DataLayer.Models
                                 CreateEarnTransactionResponse response = pBAPIConsumption.InvokeCreateEarnTransaction(request, point.Retailer_id);
                                 if (response.Status == 1)
                                 {
+                                    IsEarnCredited = true;
                                     ObjectParameter status = new ObjectParameter("Status", 0);
                                     using (var dcs = new RC_MobileEntities())
                                     {
@@ -426,13 +429,16 @@ namespace DataLayer.Models
                                     }
                                     if (Convert.ToInt16(status.Value) == 0)
                                     {
+                                        bool reversed;
                                         using (var dcs = new RC_MobileEntities())
                                         {
                                             string txnInvoiceNumberReverse = "Lanvolix_" + DateTime.Now.ToString("ddMMyyyyHHmmss") + "r" + PBAPIConsumption.GetUniqueKey(5);
-                                            ReverseRetailerPointsFromPayback(point.Retailer_id, response, privateKey, PartnerAuthKey, txnInvoiceNumberReverse);
-                                            dcs.USP_Insert_PB_PointsTransferDetails(point.Retailer_id, AuthNumber, Convert.ToInt32(PBPoints), "Reverse", Uid, point.Mode, 1, item.SD, item.LMID, item.LTID, TransferId, txnInvoiceNumberReverse, status);
+                                            reversed = ReverseRetailerPointsFromPayback(point.Retailer_id, response, privateKey, PartnerAuthKey, txnInvoiceNumberReverse);
+                                            if (reversed)
+                                                dcs.USP_Insert_PB_PointsTransferDetails(point.Retailer_id, AuthNumber, Convert.ToInt32(PBPoints), "Reverse", Uid, point.Mode, 1, item.SD, item.LMID, item.LTID, TransferId, txnInvoiceNumberReverse, status);
                                         }
-                                        RevertDedustedPoints(point.Retailer_id, ServiceNo, 1, TransferId);
+                                        if (reversed)
+                                            RevertDedustedPoints(point.Retailer_id, ServiceNo, 1, TransferId);
                                         _client.IsStatus = false;
                                         _client.ResponseCode = ResponseCode.Error;
                                         _client.ResponseMessage = "Failed";
@@ -487,7 +493,9 @@ namespace DataLayer.Models
             }
             catch (Exception Ex)
             {
-                RevertDedustedPoints(point.Retailer_id, ServiceNo, 1, TransferId);
+                // The current row's points are not put back once PAYBACK has credited them.
+                if (!IsEarnCredited)
+                    RevertDedustedPoints(point.Retailer_id, ServiceNo, 1, TransferId);
                 log.Info("Method-TransferPointToPayback-(Retailer_ID" + point.Retailer_id + ")Exception :" + Ex.Message);
                 _client.IsStatus = false;
                 _client.ResponseCode = ResponseCode.Error;

@@ -194,22 +194,25 @@ namespace DataLayer.Models
 
                                     if (Convert.ToInt16(result.Value) == 0)
                                     {
+                                        bool reversed;
                                         using (RC_MobileEntities objReverseEntities = new RC_MobileEntities())
                                         {
                                             string PartnerID = "Lanvolix_" + DateTime.Now.ToString("ddMMyyyyHHmmss") + "r" + PBAPIConsumption.GetUniqueKey(5);
-                                            // This reversal catches and logs its own exceptions,
-                                            // so the "Reverse" row below is written whether or not
-                                            // the outside reversal went through.
-                                            ReverseRetailerPointsFromPayback(point.Retailer_id, objCreateEarnTransactionResponse, PrivateKey, PartnerAuthKey, PartnerID);
+                                            // The "Reverse" row and the revert below follow only
+                                            // when the outside reversal went through; otherwise
+                                            // the points stay credited outside and deducted here.
+                                            reversed = ReverseRetailerPointsFromPayback(point.Retailer_id, objCreateEarnTransactionResponse, PrivateKey, PartnerAuthKey, PartnerID);
 
                                             // The reversal row keeps the original earn partnerUId,
                                             // which links it to the earn, and adds PartnerID, the
                                             // ID used for the reversal request itself.
-                                            objReverseEntities.USP_Insert_PB_PointsTransferDetails(point.Retailer_id, AuthenticationNumber, Convert.ToInt32(CPTxnPoints), "Reverse", partnerUId, point.Mode, 1, value.SD, value.LMID, value.LTID, numericNumber, PartnerID, result);
+                                            if (reversed)
+                                                objReverseEntities.USP_Insert_PB_PointsTransferDetails(point.Retailer_id, AuthenticationNumber, Convert.ToInt32(CPTxnPoints), "Reverse", partnerUId, point.Mode, 1, value.SD, value.LMID, value.LTID, numericNumber, PartnerID, result);
                                         }
                                         // SD is overwritten on each row of the loop, so a revert
                                         // here uses the current row's value.
-                                        RevertDedustedPoints(point.Retailer_id, SD, 1, numericNumber);
+                                        if (reversed)
+                                            RevertDedustedPoints(point.Retailer_id, SD, 1, numericNumber);
 
                                         obClientResponse.IsStatus = false;
                                         obClientResponse.ResponseCode = ResponseCode.Failure;
@@ -306,10 +309,10 @@ namespace DataLayer.Models
         }
         /// <summary>
         /// This sends a reverse-earn for a completed outside earn, signed with the same keys that
-        /// were used for the earn. It returns nothing and logs failures instead of throwing, so
-        /// callers cannot tell whether it succeeded.
+        /// were used for the earn. It logs failures instead of throwing and returns whether the
+        /// outside service accepted the reversal.
         /// </summary>
-        public void ReverseRetailerPointsFromPayback(string retailerId, CreateEarnTransactionResponse response, string privateKey, string partnerAuthKey, string NewPartnerUId)
+        public bool ReverseRetailerPointsFromPayback(string retailerId, CreateEarnTransactionResponse response, string privateKey, string partnerAuthKey, string NewPartnerUId)
         {
             log.Info("Method-ReverseRetailerPointsFromPayback-Request(Retailer_id=" + retailerId + ")" + JsonConvert.SerializeObject(response));
             try
@@ -358,12 +361,12 @@ namespace DataLayer.Models
                     TxnDateTime = ReversalTxnDateTime
                 };
 
-                // The reversal response is not inspected.
-                objPBAPIConsumption.InvokeReverseEarnTransaction(objReverseEarnTransactionRequest, retailerId);
+                return objPBAPIConsumption.InvokeReverseEarnTransaction(objReverseEarnTransactionRequest, retailerId).Status == 1;
             }
             catch (Exception ex)
             {
                 log.Info("Method-ReverseRetailerPointsFromPayback-Exception(Retailer_id=" + retailerId + ")" + ex.Message);
+                return false;
             }
         }
 
