@@ -123,10 +123,10 @@ namespace TelteRex.Tests
 
             var list = s.Get("Interaction.svc/GetInteractionList/?User_Id=" + s.User.Id + "&PageIndex=0")["response"];
             Assert.Equal(3, (int)list["TotalRecordCount"]);
-            Assert.Equal("Inbound Phone", (string)list["Outbound"]["Phone"].Single()["InteractionDesc"]);
-            Assert.Equal("OUTBOUND MAIL", (string)list["Inbound"]["SMS"].Single()["InteractionDesc"]);
-            Assert.Equal("Shop " + s.N, (string)list["Inbound"]["SMS"][0]["RetailerName"]);
-            Assert.Empty(list["Inbound"]["Phone"]);
+            Assert.Equal("Inbound Phone", (string)list["Inbound"]["Phone"].Single()["InteractionDesc"]);
+            Assert.Equal("OUTBOUND MAIL", (string)list["Outbound"]["SMS"].Single()["InteractionDesc"]);
+            Assert.Equal("Shop " + s.N, (string)list["Outbound"]["SMS"][0]["RetailerName"]);
+            Assert.Empty(list["Outbound"]["Phone"]);
 
             var one = s.Get("Interaction.svc/GetInteractionDetails/?InteractionID=" + (s.N * 10 + 3))["response"];
             Assert.Equal("OUTBOUND FAX", (string)one["InteractionDesc"]);

@@ -113,12 +113,12 @@ namespace DataLayer.Models
                         {
                             if (temp1.InteractionLoggedChannel.ToUpper() == InteractionEnum.PHONE.ToString())
                             {
-                                Outbound.Phone.Add(temp1);
+                                Inbound.Phone.Add(temp1);
                             }
                             else if((temp1.InteractionLoggedChannel.ToUpper() == InteractionEnum.SMS.ToString()) ||
                                 (temp1.InteractionLoggedChannel.ToUpper() == InteractionEnum.MAIL.ToString()))
                             {
-                                Outbound.SMS.Add(temp1);
+                                Inbound.SMS.Add(temp1);
                             }
                         }
 
@@ -126,12 +126,12 @@ namespace DataLayer.Models
                         {
                             if (temp1.InteractionLoggedChannel.ToUpper() == InteractionEnum.PHONE.ToString())
                             {
-                                Inbound.Phone.Add(temp1);
+                                Outbound.Phone.Add(temp1);
                             }
                             else if ((temp1.InteractionLoggedChannel.ToUpper() == InteractionEnum.SMS.ToString()) ||
                                 (temp1.InteractionLoggedChannel.ToUpper() == InteractionEnum.MAIL.ToString()))
                             {
-                                Inbound.SMS.Add(temp1);
+                                Outbound.SMS.Add(temp1);
                             }
                         }
                     }
