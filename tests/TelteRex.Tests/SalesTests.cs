@@ -106,6 +106,8 @@ namespace TelteRex.Tests
             Assert.Equal(3, s.MaxMonth());
             Assert.Equal("Validation is completed", (string)s.Enter(3, s.ProductA, 31, 0)["response"]);
             Assert.Equal("Last Sales Validated by You Till MAR-" + Year, s.Validate(3));
+            Site.Sql("update \"VW_Retailer_Sales_Validation_Master\" set \"L4_Month\" = \"L1_Month\" where \"Dist_code\" = @p0", s.Dist);
+            Assert.Equal("Last Sales Validated by SD Till MAR-" + Year, s.Validate(3));
 
             var header = Site.Get("SalesValidation.svc/GetSaleValidationDetailsForDistributor/?DistributorID=" + s.Dist + "&ValidationForDate=" + Year + "&User_ID=" + s.User.Id, s.User)["response"]["_saleValidationDetails"];
             Assert.Equal("MAR-" + Year % 100, (string)header["L1_Month"]);

@@ -682,12 +682,12 @@ namespace DataLayer.Models
                                 }
                                 // This applies only when the SD month equals the user's own month.
                                 // It then passes unless the requested month, written as the
-                                // culture's "MMM" plus "-" plus the year, matches L1_Month after
-                                // L1_Month is upper-cased.
+                                // culture's "MMM" plus "-" plus the year and upper-cased, matches
+                                // L1_Month after L1_Month is upper-cased.
                                 if (item.L4_Month != null && item.L4_Month == item.L1_Month)
                                 {
                                     Warning = "Last Sales Validated by SD Till " + item.L4_Month;
-                                    if (item.L1_Month.ToUpper() != Convert.ToDateTime(_SV.L1Month).ToString("MMM") + "-" + Convert.ToDateTime(date).Year.ToString())
+                                    if (item.L1_Month.ToUpper() != Convert.ToDateTime(_SV.L1Month).ToString("MMM").ToUpper() + "-" + Convert.ToDateTime(date).Year.ToString())
                                     {
                                         passVaidation = true;
                                     }
